@@ -11,7 +11,7 @@ namespace Calrilio.ESP.Calculator
     {
       Application.EnableVisualStyles();
       Application.SetCompatibleTextRenderingDefault(false);
-      new Thread(delegate {
+      new Thread(delegate() {
           UserSettings.Clean();
       }).Start();
       Application.Run(new MainForm());

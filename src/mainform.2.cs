@@ -93,6 +93,7 @@ namespace Calrilio.ESP.Calculator
         {
             this.ZoomReset();
 
+            conn = new SQLiteConnection("Data Source=" + Settings.Default.DataSource);
             conn.Open();
 
             string SQL = "SELECT ROWID, * FROM Stage WHERE TRIM(Stage) = (@stage) OR (TRIM(StageEn) = @stage)";
@@ -205,6 +206,7 @@ namespace Calrilio.ESP.Calculator
             conn.Close();
             conn.Dispose();
 
+            conn = new SQLiteConnection("Data Source=" + Settings.Default.DataSource);
             conn.Open();
 
             string SQL2 = "SELECT Serie.DiamMM, Serie.SerieUS FROM Serie LEFT JOIN Stage ON (TRIM(Stage.Serie) = TRIM(Serie.Serie)) WHERE( Stage.Stage = TRIM(@stage)) OR ( Stage.StageEn = TRIM(@stage))";
@@ -304,7 +306,9 @@ namespace Calrilio.ESP.Calculator
                 
                 var gfx = XGraphics.FromPdfPage(myDocument.Pages[0]);
                 
-                XImage image = XImage.FromGdiPlusImage(bm);
+                MemoryStream png = new MemoryStream();
+                bm.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                XImage image = XImage.FromStream(png);
                 
                 gfx.DrawImage(image, 40, 40);
                 

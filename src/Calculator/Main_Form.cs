@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.IO.Ports;
 using System.Data.SQLite;
 using ZedGraph;
-using MeasureSettings;
 using Cursors = System.Windows.Forms.Cursors;
 
 namespace Calrilio.ESP.Calculator
@@ -405,7 +404,7 @@ namespace Calrilio.ESP.Calculator
 
                 if (tempHead > 0)
                 {
-                    decimal showedHead = Localization.getHeadValue(tempHead);
+                    decimal showedHead = (decimal)Localization.getHeadValue(tempHead);
                     if (measureUnits.Head == MeasureSettings.HeadUnit.psihead)
                     {
                         showedHead = showedHead / Properties.Settings.Default.Density * 1000;

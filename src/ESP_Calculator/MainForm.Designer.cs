@@ -253,6 +253,7 @@ namespace Calrilio.ESP.Calculator
 
         string RetrieveDbLatChange()
         {
+            conn = new SQLiteConnection("Data Source=" + Properties.Settings.Default.DataSource);
             conn.Open();
             string selectCommand = @"SELECT date FROM version;";
             SQLiteCommand command = new SQLiteCommand(selectCommand, conn);

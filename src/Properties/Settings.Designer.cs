@@ -11,6 +11,11 @@ namespace Calrilio.ESP.Calculator.Properties
   {
     private static Settings defaultInstance = ((Settings)(SettingsBase.Synchronized(new Settings())));
 
+    public Settings()
+    {
+      this.SettingsSaving += this.SettingsSavingEventHandler;
+    }
+
     public static Settings Default
     {
       get
@@ -203,6 +208,14 @@ namespace Calrilio.ESP.Calculator.Properties
 
     private void SettingsSavingEventHandler(object sender, CancelEventArgs e)
     {
+      // Mono writes a user setting that still holds its default value as an empty one: give each its value
+      foreach (SettingsProperty property in this.Properties)
+      {
+        if (property.Attributes[typeof(UserScopedSettingAttribute)] != null)
+        {
+          this[property.Name] = this[property.Name];
+        }
+      }
     }
   }
 }
