@@ -963,7 +963,7 @@ namespace Calrilio.ESP.Calculator
             // 
             resources.ApplyResources(this.label23, "label23");
             this.label23.Location = new System.Drawing.Point(6, 98);
-            this.label23.Size = new System.Drawing.Size(195, 17);
+            this.label23.Size = new System.Drawing.Size(195, 30);
             this.label23.Name = "label23";
             // 
             // locShaftPower
@@ -996,14 +996,14 @@ namespace Calrilio.ESP.Calculator
             this.groupBox4.Controls.Add(this.labelShaftPower);
             resources.ApplyResources(this.groupBox4, "groupBox4");
             this.groupBox4.Location = new System.Drawing.Point(3, 508);
-            this.groupBox4.Size = new System.Drawing.Size(296, 122);
+            this.groupBox4.Size = new System.Drawing.Size(296, 134);
             this.groupBox4.TabStop = false;
             this.groupBox4.Name = "groupBox4";
             // 
             // button1
             // 
             resources.ApplyResources(this.button1, "button1");
-            this.button1.Location = new System.Drawing.Point(3, 636);
+            this.button1.Location = new System.Drawing.Point(3, 648);
             this.button1.Size = new System.Drawing.Size(296, 27);
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Name = "button1";
@@ -1187,21 +1187,21 @@ namespace Calrilio.ESP.Calculator
             // 
             resources.ApplyResources(this.label18, "label18");
             this.label18.Location = new System.Drawing.Point(118, 34);
-            this.label18.Size = new System.Drawing.Size(35, 17);
+            this.label18.Size = new System.Drawing.Size(45, 17);
             this.label18.Name = "label18";
             // 
             // label19
             // 
             resources.ApplyResources(this.label19, "label19");
             this.label19.Location = new System.Drawing.Point(268, 34);
-            this.label19.Size = new System.Drawing.Size(35, 17);
+            this.label19.Size = new System.Drawing.Size(45, 17);
             this.label19.Name = "label19";
             // 
             // label20
             // 
             resources.ApplyResources(this.label20, "label20");
             this.label20.Location = new System.Drawing.Point(418, 34);
-            this.label20.Size = new System.Drawing.Size(35, 17);
+            this.label20.Size = new System.Drawing.Size(45, 17);
             this.label20.Name = "label20";
             // 
             // button3

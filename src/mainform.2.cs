@@ -269,8 +269,12 @@ namespace Calrilio.ESP.Calculator
                
                 if (tabControl1.SelectedIndex == 0)
                 {
+                    // InitChart hands the range boxes and the shaft warning over to the new chart: the window's chart keeps its own
+                    BoxObj[] boxes = { box, boxObj, boxPower };
+                    TextObj warning = shaftWarning;
                     InitChart(zgc);
                     CreateChart(zgc);
+                    box = boxes[0]; boxObj = boxes[1]; boxPower = boxes[2]; shaftWarning = warning;
                 }
                 else
                 {
@@ -310,7 +314,7 @@ namespace Calrilio.ESP.Calculator
                 bm.Save(png, System.Drawing.Imaging.ImageFormat.Png);
                 XImage image = XImage.FromStream(png);
                 
-                gfx.DrawImage(image, 40, 40);
+                gfx.DrawImage(image, 40, 40, bm.Width * 72 / bm.HorizontalResolution, bm.Height * 72 / bm.VerticalResolution);
                 
                 try
                 {

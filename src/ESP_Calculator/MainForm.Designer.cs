@@ -245,6 +245,8 @@ namespace Calrilio.ESP.Calculator
             locPumpHead.Value = Convert.ToDecimal(Localization.getHeadValue((double)numericUpDownPumpHead.Value));
             DrawShaftPowerLimit();
             locDencity.Value = Convert.ToDecimal(Localization.getDencityValue((double)numericUpDownDencity.Value));
+            LabelQTextChanged(labelQ, EventArgs.Empty);
+            LabelQCalculatedTextChanged(labelQCalculated, EventArgs.Empty);
             labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * (double)Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
 
             this.Text += " v. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version
@@ -311,7 +313,7 @@ namespace Calrilio.ESP.Calculator
         {
             try
             {
-                string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase.Replace("file:///", "")) + @"\User Manual " + Properties.Settings.Default.Locale + ".pdf";
+                string path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "User Manual " + Properties.Settings.Default.Locale + ".pdf");
                 System.Diagnostics.Process.Start(path);
             }
             catch (System.ComponentModel.Win32Exception noBrowser)

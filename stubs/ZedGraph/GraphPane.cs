@@ -146,6 +146,28 @@ namespace ZedGraph
 
         public void Draw(Graphics g)
         {
+            // A pane larger than a screen's (an image to print) is drawn at a screen's size, enlarged.
+            float zoom = Math.Max(1f, Math.Min(rect.Width / 900f, rect.Height / 700f));
+            RectangleF whole = rect;
+            g.ScaleTransform(zoom, zoom);
+            rect = new RectangleF(whole.X / zoom, whole.Y / zoom, whole.Width / zoom, whole.Height / zoom);
+            DrawPane(g);
+            rect = whole;
+            g.ScaleTransform(1 / zoom, 1 / zoom);
+        }
+
+        private void DrawPane(Graphics g)
+        {
+            // The chart gives the title the room it needs above it.
+            float top = Top;
+            if (Title.IsVisible && !string.IsNullOrEmpty(Title.Text))
+            {
+                using (Font font = Title.FontSpec.MakeFont())
+                {
+                    top = Math.Max(Top, g.MeasureString(Title.Text, font).Height + 15);
+                }
+            }
+            Chart.Rect = new RectangleF(rect.X + Left, rect.Y + top, Math.Max(1f, rect.Width - Left - Right), Math.Max(1f, rect.Height - top - Bottom));
             RectangleF chart = Chart.Rect;
             g.FillRectangle(Brushes.White, rect);
             Border.Draw(g, new RectangleF(rect.X, rect.Y, rect.Width - 1, rect.Height - 1));
@@ -190,7 +212,7 @@ namespace ZedGraph
 
             if (Title.IsVisible && !string.IsNullOrEmpty(Title.Text))
             {
-                RectangleF area = new RectangleF(rect.X + 5, rect.Y + 5, Math.Max(1, rect.Width - 10), Top);
+                RectangleF area = new RectangleF(rect.X + 5, rect.Y + 5, Math.Max(1, rect.Width - 10), top);
                 DrawText(g, Title.Text, Title.FontSpec, area, Title.FontSpec.StringAlignment, StringAlignment.Near);
             }
         }
