@@ -93,7 +93,7 @@ namespace Calrilio.ESP.Calculator
         {
             this.ZoomReset();
 
-            conn = new SQLiteConnection("Data Source=" + Settings.Default.DataSource);
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + Settings.Default.DataSource);
             conn.Open();
 
             string SQL = "SELECT ROWID, * FROM Stage WHERE TRIM(Stage) = (@stage) OR (TRIM(StageEn) = @stage)";
