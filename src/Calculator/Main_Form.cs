@@ -346,7 +346,7 @@ namespace Calrilio.ESP.Calculator
                         shaftWarning.IsVisible = false;
                     }
                 }
-                catch { }
+                catch { shaftWarning.IsVisible = false; }
             }
             catch { }
             

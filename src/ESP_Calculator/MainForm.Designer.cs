@@ -34,6 +34,7 @@ namespace Calrilio.ESP.Calculator
                 locShaftDiam.Text = "";
                 labelShaftDiam.Text = "";
                 groupBox4.Enabled = false;
+                CreateChart(zedGraphControl1);
                 return;
             }
             labelShaftDiam.Text = currentStage["ShaftDiam"].ToString().Trim();
@@ -112,6 +113,8 @@ namespace Calrilio.ESP.Calculator
             decimal stagesQty = Math.Round(numericUpDownPumpHead.Value / CalculateCurrentHead());
             if ((double)numericUpDownStagesQty.Value > 1.01 * (double)stagesQty || (double)numericUpDownStagesQty.Value < 0.99 * (double)stagesQty)
                 numericUpDownStagesQty.Value = stagesQty;
+            else
+                CreateChart(zedGraphControl1);
         }
 
         void NumericUpDownStagesQtyValueChanged(object sender, EventArgs e)
@@ -201,7 +204,7 @@ namespace Calrilio.ESP.Calculator
             ShaftPowerToolStripMenuItem.Enabled = Properties.Settings.Default.Locale != "en-US";
             try
             {
-                Localization.LocalizeForm(Form.ActiveForm, new CultureInfo(Properties.Settings.Default.Locale));
+                Localization.LocalizeForm(this, new CultureInfo(Properties.Settings.Default.Locale));
             }
             catch
             {
@@ -247,6 +250,8 @@ namespace Calrilio.ESP.Calculator
             locDencity.Value = Convert.ToDecimal(Localization.getDencityValue((double)numericUpDownDencity.Value));
             LabelQTextChanged(labelQ, EventArgs.Empty);
             LabelQCalculatedTextChanged(labelQCalculated, EventArgs.Empty);
+            CreateChart(zedGraphControl1);
+            CreateChartPoly(zedGraphControl2);
             labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * (double)Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
 
             this.Text += " v. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version

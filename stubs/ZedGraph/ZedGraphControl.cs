@@ -72,10 +72,8 @@ namespace ZedGraph
 
         public void Copy(bool isShowMessage)
         {
-            using (Bitmap image = GetImage())
-            {
-                Clipboard.SetImage(image);
-            }
+            // the clipboard keeps the image: X11 hands it over only when asked
+            Clipboard.SetImage(GetImage());
             if (isShowMessage)
             {
                 MessageBox.Show("Image copied to the clipboard");

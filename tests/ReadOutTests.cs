@@ -1,0 +1,34 @@
+using System.Globalization;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+using ZedGraph;
+
+namespace Calrilio.ESP.Calculator.Tests
+{
+    public class ReadOutTests
+    {
+        [Fact]
+        public void MouseOverTheChartReadsHeadPowerAndEfficiencyAtThatCapacity()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Open();
+
+                form.MouseTo(60);
+
+                // the read-out is shown only in the window's tool tip, which no control exposes
+                ToolTip tip = (ToolTip)typeof(MainForm).GetField("toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                string text = tip.GetToolTip(form.Get<ZedGraphControl>("zedGraphControl1"));
+                Assert.Equal("При подаче 60 м3/сут", tip.ToolTipTitle);
+                Match m = Regex.Match(text, @"^Напор: ([\d.]+) м\nМощность: ([\d.]+) кВт \nКПД:  (\d+)%$");
+                Assert.True(m.Success, text);
+                // ЭЦН5-60 at 60 m3/day: 100 stages of 4.2 m and 59.6 W, 48 % efficient
+                Assert.Equal(420, double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), 0);
+                Assert.Equal(5.96, double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture), 2);
+                Assert.Equal("48", m.Groups[3].Value);
+            });
+        }
+    }
+}
