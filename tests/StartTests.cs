@@ -1,5 +1,8 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Calrilio.ESP.Calculator.Properties;
 using Xunit;
 
 namespace Calrilio.ESP.Calculator.Tests
@@ -27,6 +30,29 @@ namespace Calrilio.ESP.Calculator.Tests
                 Assert.StartsWith(" Pump Performance Curves   TD460 100STG", form.Chart().Title.Text);
                 Assert.Equal(5, form.Chart(2).CurveList.Count);
                 Assert.Equal("ESP Calculator v. 1.0.0.0 [DB: 11/30/2026]", form.Text);
+            });
+        }
+
+        [Fact]
+        public void NextStartReadsTheSettingsThatThisOneSaved()
+        {
+            Ui.Run(() =>
+            {
+                // a first start: no settings saved yet
+                string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                foreach (string file in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories).Where(f => f.Contains("Calrilio.ESP.Calculator.Tests")))
+                {
+                    File.Delete(file);
+                }
+                Settings.Default.Reload();
+                MainForm form = Ui.Open("en-US");
+                form.Press("russianToolStripMenuItem");
+
+                // a setting never changed is kept with its default value, not as an empty one
+                Settings next = new Settings();
+                Assert.Equal("ru-RU", next.Locale);
+                Assert.Equal("2", next.ShaftType);
+                Assert.Equal("SI", next.Units);
             });
         }
     }
