@@ -164,7 +164,7 @@ namespace ZedGraph
             {
                 using (Font font = Title.FontSpec.MakeFont())
                 {
-                    top = Math.Max(Top, g.MeasureString(Title.Text, font).Height + 15);
+                    top = Math.Max(Top, g.MeasureString(Title.Text, font, (int)Math.Max(1, rect.Width - 10)).Height + 15);
                 }
             }
             Chart.Rect = new RectangleF(rect.X + Left, rect.Y + top, Math.Max(1f, rect.Width - Left - Right), Math.Max(1f, rect.Height - top - Bottom));
