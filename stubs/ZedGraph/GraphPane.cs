@@ -77,8 +77,14 @@ namespace ZedGraph
             set
             {
                 rect = value;
-                Chart.Rect = new RectangleF(value.X + Left, value.Y + Top, Math.Max(1f, value.Width - Left - Right), Math.Max(1f, value.Height - Top - Bottom));
+                LayOutChart(Top);
             }
+        }
+
+        // The chart inside the pane, below a title area of the given height.
+        private void LayOutChart(float top)
+        {
+            Chart.Rect = new RectangleF(rect.X + Left, rect.Y + top, Math.Max(1f, rect.Width - Left - Right), Math.Max(1f, rect.Height - top - Bottom));
         }
 
         public GraphPane()
@@ -167,7 +173,7 @@ namespace ZedGraph
                     top = Math.Max(Top, g.MeasureString(Title.Text, font, (int)Math.Max(1, rect.Width - 10)).Height + 15);
                 }
             }
-            Chart.Rect = new RectangleF(rect.X + Left, rect.Y + top, Math.Max(1f, rect.Width - Left - Right), Math.Max(1f, rect.Height - top - Bottom));
+            LayOutChart(top);
             RectangleF chart = Chart.Rect;
             g.FillRectangle(Brushes.White, rect);
             Border.Draw(g, new RectangleF(rect.X, rect.Y, rect.Width - 1, rect.Height - 1));
