@@ -268,15 +268,15 @@ namespace Calrilio.ESP.Calculator.Tests
             return folder;
         }
 
-        /// <summary>Moves the mouse over the chart to a capacity (in the shown unit), half-way up.</summary>
-        public static void MouseTo(this MainForm form, double capacity)
+        /// <summary>Moves the mouse over the chart to a capacity (in the shown unit), half-way up; or presses or lets go a button there.</summary>
+        public static void MouseTo(this MainForm form, double capacity, string handler = "OnMouseMove", MouseButtons button = MouseButtons.None)
         {
             ZedGraphControl chart = form.Get<ZedGraphControl>("zedGraphControl1");
             RectangleF rect = chart.GraphPane.Chart.Rect;
             Scale x = chart.GraphPane.XAxis.Scale;
             int pixel = (int)Math.Round(rect.Left + (capacity - x.Min) / (x.Max - x.Min) * rect.Width);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.None, 0, pixel, (int)(rect.Top + rect.Height / 2), 0);
-            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { e });
+            MouseEventArgs e = new MouseEventArgs(button, 1, pixel, (int)(rect.Top + rect.Height / 2), 0);
+            chart.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { e });
         }
 
         /// <summary>Builds the chart's context menu as a right click does, without showing it.</summary>

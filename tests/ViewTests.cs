@@ -1,3 +1,6 @@
+using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Calrilio.ESP.Calculator.Properties;
 using Xunit;
@@ -8,18 +11,36 @@ namespace Calrilio.ESP.Calculator.Tests
     public class ViewTests
     {
         [Fact]
-        public void LegendIsShownAndRemembered()
+        public void LegendAndSymbolsAreDrawnAndRemembered()
         {
             Ui.Run(() =>
             {
                 MainForm form = Ui.Open();
-                Assert.False(form.Chart().Legend.IsVisible);
+                ZedGraphControl chart = form.Get<ZedGraphControl>("zedGraphControl1");
+                GraphPane pane = chart.GraphPane;
+                RectangleF rect = pane.Chart.Rect;
+                // the chart's top right corner, where no curve runs; and the middle point of the head curve
+                Rectangle corner = Rectangle.Round(new RectangleF(rect.Right - rect.Width / 3, rect.Top, rect.Width / 3, rect.Height / 5));
+                PointPair middle = pane.Curve("Напор").Points[25];
+                Point point = Point.Round(new PointF((float)(rect.Left + (middle.X - pane.XAxis.Scale.Min) / (pane.XAxis.Scale.Max - pane.XAxis.Scale.Min) * rect.Width),
+                    (float)(rect.Bottom - (middle.Y - pane.YAxis.Scale.Min) / (pane.YAxis.Scale.Max - pane.YAxis.Scale.Min) * rect.Height)));
+                Func<Bitmap, string, bool> hasColourOf = (image, label) => Enumerable.Range(corner.Left, corner.Width)
+                    .Any(x => Enumerable.Range(corner.Top, corner.Height).Any(y => image.GetPixel(x, y).ToArgb() == pane.Curve(label).Line.Color.ToArgb()));
+                using (Bitmap off = chart.GetImage())
+                {
+                    Assert.False(hasColourOf(off, "Напор"));
+                    Assert.NotEqual(Color.White.ToArgb(), off.GetPixel(point.X, point.Y).ToArgb());
+                }
 
                 form.Press("legendToolStripMenuItem");
 
+                using (Bitmap on = chart.GetImage())
+                {
+                    Assert.All(new[] { "Напор", "Мощность", "КПД" }, label => Assert.True(hasColourOf(on, label), label));
+                    // a white diamond on the point
+                    Assert.Equal(Color.White.ToArgb(), on.GetPixel(point.X, point.Y).ToArgb());
+                }
                 Assert.True(((ToolStripMenuItem)form.Item("legendToolStripMenuItem")).Checked);
-                Assert.True(form.Chart().Legend.IsVisible);
-                Assert.Equal(SymbolType.Diamond, form.Chart().Curve("Напор").Symbol.Type);
                 Assert.True(Settings.Default.ShowLegend);
             });
         }
@@ -56,21 +77,36 @@ namespace Calrilio.ESP.Calculator.Tests
         }
 
         [Fact]
-        public void ZoomResetUndoesTheZoomAndStartsTheAxesAtZero()
+        public void DragZoomsAndPansTheCapacityAxisAndResetZoomUndoesIt()
         {
             Ui.Run(() =>
             {
                 MainForm form = Ui.Open();
-                GraphPane pane = form.Chart();
-                pane.ZoomStack.Push(new ZoomState(pane));
-                pane.XAxis.Scale.Min = 20;
-                pane.YAxis.Scale.Min = 100;
+                Scale x = form.Chart().XAxis.Scale;
+                double fullMax = x.Max, headMax = form.Chart().YAxis.Scale.Max;
+
+                form.MouseTo(45, "OnMouseDown", MouseButtons.Left);
+                form.MouseTo(56, "OnMouseMove", MouseButtons.Left);
+                form.MouseTo(67, "OnMouseUp", MouseButtons.Left);
+
+                Assert.InRange(x.Min, 44.8, 45.2);
+                Assert.InRange(x.Max, 66.8, 67.2);
+                Assert.Equal(headMax, form.Chart().YAxis.Scale.Max);
+
+                // a middle drag from 60 to 50 moves the range up by 10
+                form.MouseTo(60, "OnMouseDown", MouseButtons.Middle);
+                form.MouseTo(50, "OnMouseMove", MouseButtons.Middle);
+                form.MouseTo(50, "OnMouseUp", MouseButtons.Middle);
+
+                Assert.InRange(x.Min, 54.6, 55.4);
+                Assert.InRange(x.Max, 76.6, 77.4);
+                Assert.Equal(2, form.Chart().ZoomStack.Count);
 
                 form.Press("zoomUndoToolStripButton");
 
-                Assert.Empty(pane.ZoomStack);
-                Assert.Equal(0, pane.XAxis.Scale.Min);
-                Assert.Equal(0, pane.YAxis.Scale.Min);
+                Assert.Empty(form.Chart().ZoomStack);
+                Assert.Equal(0, x.Min);
+                Assert.Equal(fullMax, x.Max);
             });
         }
 

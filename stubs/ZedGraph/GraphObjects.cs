@@ -167,8 +167,37 @@ namespace ZedGraph
 
     public class Symbol
     {
+        private const float Size = 7f;
+
         public SymbolType Type { get; set; }
         public Fill Fill { get; set; } = new Fill(Color.White);
+
+        // Centred on the point: a Diamond, a Circle or else a Square, filled with Fill and outlined in the curve's colour.
+        internal void Draw(Graphics g, PointF p, Color color)
+        {
+            if (Type == SymbolType.None)
+            {
+                return;
+            }
+            RectangleF box = new RectangleF(p.X - Size / 2, p.Y - Size / 2, Size, Size);
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                if (Type == SymbolType.Diamond)
+                {
+                    path.AddPolygon(new[] { new PointF(p.X, box.Top), new PointF(box.Right, p.Y), new PointF(p.X, box.Bottom), new PointF(box.Left, p.Y) });
+                }
+                else if (Type == SymbolType.Circle)
+                {
+                    path.AddEllipse(box);
+                }
+                else
+                {
+                    path.AddRectangle(box);
+                }
+                Fill?.Paint(g, box, path);
+                new Border(color, true).Draw(g, box, path);
+            }
+        }
     }
 
     public class LineItem

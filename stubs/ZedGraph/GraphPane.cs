@@ -201,6 +201,10 @@ namespace ZedGraph
             DrawCurves(g, chart);
             DrawObjects(g, ZOrder.A_InFront, ZOrder.D_BehindAxis);
             g.DrawRectangle(Pens.Black, chart.X, chart.Y, chart.Width, chart.Height);
+            if (Legend.IsVisible)
+            {
+                DrawLegend(g, chart);
+            }
 
             // Labels at each division; Y on the left, then Y2 and the extra Y axes on the right, each further out.
             DrawAxis(g, chart, XAxis, chart.Left, false);
@@ -244,25 +248,59 @@ namespace ZedGraph
                 Axis yAxis = AxisOf(curve);
                 PointF[] pts = curve.Points.Select(p => new PointF(XAxis.ToPixel(chart, p.X), yAxis.ToPixel(chart, p.Y)))
                     .Where(p => !float.IsNaN(p.X) && !float.IsNaN(p.Y)).ToArray();
-                if (pts.Length < 2)
-                {
-                    continue;
-                }
                 g.SmoothingMode = curve.Line.IsAntiAlias ? SmoothingMode.AntiAlias : SmoothingMode.None;
                 using (Pen pen = curve.Line.MakePen())
                 {
-                    if (curve.Line.IsSmooth)
+                    if (pts.Length > 1 && curve.Line.IsSmooth)
                     {
                         g.DrawCurve(pen, pts, 0.5f);
                     }
-                    else
+                    else if (pts.Length > 1)
                     {
                         g.DrawLines(pen, pts);
                     }
                 }
+                foreach (PointF p in pts)
+                {
+                    curve.Symbol.Draw(g, p, curve.Line.Color);
+                }
             }
             g.SmoothingMode = SmoothingMode.None;
             g.ResetClip();
+        }
+
+        // In the chart's top right corner, a row for each labelled curve: a sample of its line and symbol, then its label.
+        private void DrawLegend(Graphics g, RectangleF chart)
+        {
+            List<LineItem> curves = CurveList.Where(c => !string.IsNullOrEmpty(c.Label.Text)).ToList();
+            if (curves.Count == 0)
+            {
+                return;
+            }
+            const float sample = 30f;
+            float row = 0, width = 0;
+            foreach (LineItem curve in curves)
+            {
+                using (Font font = curve.Label.FontSpec.MakeFont())
+                {
+                    SizeF size = g.MeasureString(curve.Label.Text, font);
+                    row = Math.Max(row, size.Height + 4);
+                    width = Math.Max(width, size.Width + sample + 15);
+                }
+            }
+            RectangleF box = new RectangleF(chart.Right - width - 5, chart.Top + 5, width, row * curves.Count);
+            g.FillRectangle(Brushes.White, box);
+            g.DrawRectangle(Pens.Black, box.X, box.Y, box.Width, box.Height);
+            for (int i = 0; i < curves.Count; i++)
+            {
+                float y = box.Top + row * i + row / 2;
+                using (Pen pen = curves[i].Line.MakePen())
+                {
+                    g.DrawLine(pen, box.Left + 5, y, box.Left + 5 + sample, y);
+                }
+                curves[i].Symbol.Draw(g, new PointF(box.Left + 5 + sample / 2, y), curves[i].Line.Color);
+                DrawText(g, curves[i].Label.Text, curves[i].Label.FontSpec, new RectangleF(box.Left + sample + 10, y - row / 2, width, row), StringAlignment.Near);
+            }
         }
 
         private static void DrawAxis(Graphics g, RectangleF chart, Axis axis, float x, bool onRight)

@@ -29,6 +29,12 @@ namespace ZedGraph
         private readonly PrintDocument printDocument = new PrintDocument();
         private Point lastMousePoint;
 
+        // A drag across the chart: the left button zooms the X axis to the dragged range, the middle button pans it.
+        private MouseButtons dragButton = MouseButtons.None;
+        private Point dragStart;
+        private Point dragEnd;
+        private ZoomState dragState;
+
         public ZedGraphControl()
         {
             MasterPane = new MasterPane(GraphPane);
@@ -117,6 +123,8 @@ namespace ZedGraph
             {
                 if (show() == DialogResult.OK && printOnOk)
                 {
+                    // a print preview leaves its own controller on the shared document
+                    printDocument.PrintController = new StandardPrintController();
                     printDocument.Print();
                 }
             }
@@ -147,6 +155,14 @@ namespace ZedGraph
         {
             base.OnPaint(e);
             Draw(e.Graphics);
+            if (dragButton == MouseButtons.Left && dragEnd.X != dragStart.X)
+            {
+                RectangleF chart = GraphPane.Chart.Rect;
+                using (Pen pen = new Pen(Color.Black) { DashStyle = System.Drawing.Drawing2D.DashStyle.Dash })
+                {
+                    e.Graphics.DrawRectangle(pen, Math.Min(dragStart.X, dragEnd.X), chart.Top, Math.Abs(dragEnd.X - dragStart.X), chart.Height);
+                }
+            }
         }
 
         protected override void OnResize(EventArgs e)
@@ -162,7 +178,51 @@ namespace ZedGraph
             {
                 return;
             }
+            if (dragButton == MouseButtons.Middle)
+            {
+                Scale scale = GraphPane.XAxis.Scale;
+                double shift = (dragEnd.X - e.X) * (scale.Max - scale.Min) / GraphPane.Chart.Rect.Width;
+                scale.Min += shift;
+                scale.Max += shift;
+            }
+            if (dragButton != MouseButtons.None)
+            {
+                dragEnd = e.Location;
+                Invalidate();
+            }
             base.OnMouseMove(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (((e.Button == MouseButtons.Left && IsEnableHZoom) || (e.Button == MouseButtons.Middle && IsEnableHPan)) && GraphPane.Chart.Rect.Contains(e.Location))
+            {
+                dragButton = e.Button;
+                dragStart = dragEnd = e.Location;
+                dragState = new ZoomState(GraphPane);
+            }
+            base.OnMouseDown(e);
+        }
+
+        // A zoom ends at the point the button is let go, kept within the chart; the range before the drag goes on the zoom stack.
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            RectangleF chart = GraphPane.Chart.Rect;
+            float end = Math.Max(chart.Left, Math.Min(chart.Right, e.X));
+            if (dragButton == MouseButtons.Left && Math.Abs(end - dragStart.X) > 2)
+            {
+                GraphPane.ZoomStack.Push(dragState);
+                double from = GraphPane.XAxis.FromPixel(chart, dragStart.X), to = GraphPane.XAxis.FromPixel(chart, end);
+                GraphPane.XAxis.Scale.Min = Math.Min(from, to);
+                GraphPane.XAxis.Scale.Max = Math.Max(from, to);
+            }
+            else if (dragButton == MouseButtons.Middle && dragEnd.X != dragStart.X)
+            {
+                GraphPane.ZoomStack.Push(dragState);
+            }
+            dragButton = MouseButtons.None;
+            Invalidate();
+            base.OnMouseUp(e);
         }
 
         // Builds the menu anew each time it opens, then lets the application change it.
