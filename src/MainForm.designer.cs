@@ -78,7 +78,7 @@ namespace Calrilio.ESP.Calculator
 					y = (double)numericUpDownStagesQty.Value * head(Q) * Math.Pow((n / double.Parse(currentStage["Frequency"].ToString())), 2);
 					
 					if (measureUnits.Head == MeasureSettings.HeadUnit.psihead)
-						y = (y * 1000) / (double)numericUpDownDencity.Value;
+						y = (y * (double)numericUpDownDencity.Value) / 1000;
 					
 					xMax = Q * n / double.Parse(currentStage["Frequency"].ToString());
 					
@@ -123,11 +123,11 @@ namespace Calrilio.ESP.Calculator
 				double yMinBoundaryMax = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QRecomendedMax"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
 				
 				if (measureUnits.Head == MeasureSettings.HeadUnit.psihead){
-					yMin = (yMin * 1000) / (double)numericUpDownDencity.Value;
+					yMin = (yMin * (double)numericUpDownDencity.Value) / 1000;
 					
-					yMinBoundaryMin = (yMinBoundaryMin * 1000) / (double)numericUpDownDencity.Value;
+					yMinBoundaryMin = (yMinBoundaryMin * (double)numericUpDownDencity.Value) / 1000;
 					
-					yMinBoundaryMax = (yMinBoundaryMax * 1000) / (double)numericUpDownDencity.Value;
+					yMinBoundaryMax = (yMinBoundaryMax * (double)numericUpDownDencity.Value) / 1000;
 				}
 					
 				double yPower = (double)numericUpDownStagesQty.Value * this.power(double.Parse(currentStage["QNominal"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 3);
@@ -193,9 +193,9 @@ namespace Calrilio.ESP.Calculator
 				double y6Curve = (double)numericUpDownStagesQty.Value * head(double.Parse(currentStage["QRecomendedMax"].ToString())) * Math.Pow((n+20) / double.Parse(currentStage["Frequency"].ToString()), 2);
 				
 				if (measureUnits.Head == MeasureSettings.HeadUnit.psihead){
-					y5Curve = (y5Curve * 1000) / (double)numericUpDownDencity.Value;
+					y5Curve = (y5Curve * (double)numericUpDownDencity.Value) / 1000;
 					
-					y6Curve = (y6Curve * 1000) / (double)numericUpDownDencity.Value;
+					y6Curve = (y6Curve * (double)numericUpDownDencity.Value) / 1000;
 				}
 					
 				PointD pointD5 = new PointD(Localization.getCapacityValue(x5Curve), Localization.getHeadValue(y5Curve));

@@ -45,7 +45,9 @@ namespace Calrilio.ESP.Calculator
         Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-RU");
       }
       this.InitializeComponent();
-      this.units = MeasureSettings.Load();
+      // a copy: the loaded units are the ones the program draws with until OK saves the choice
+      MeasureSettings.Units saved = MeasureSettings.Load();
+      this.units = new MeasureSettings.Units { Head = saved.Head, Capacity = saved.Capacity, Power = saved.Power, Pressure = saved.Pressure, Dencity = saved.Dencity, Diameter = saved.Diameter };
       if (this.units.Head == MeasureSettings.HeadUnit.m)
       {
         this.m.Checked = true;

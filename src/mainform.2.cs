@@ -323,6 +323,8 @@ namespace Calrilio.ESP.Calculator
                 catch (System.IO.IOException ioe)
                 {
                     System.Windows.Forms.MessageBox.Show(ioe.Message);
+                    Directory.SetCurrentDirectory(path);
+                    return;
                 };
                 myDocument.Close();
                

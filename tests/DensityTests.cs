@@ -1,4 +1,8 @@
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Calrilio.ESP.Calculator.Properties;
 using Xunit;
 using ZedGraph;
@@ -32,6 +36,32 @@ namespace Calrilio.ESP.Calculator.Tests
                 form.Set("locDencity", 300);
                 Assert.Equal(400m, form.Value("numericUpDownDencity"));
                 Assert.Equal(400m, form.Value("locDencity"));
+            });
+        }
+
+        [Fact]
+        public void HeadInPsiIsThePressureOfTheFluid()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Open();
+                Ui.OnDialog<MeasureUnits>(d =>
+                {
+                    d.Get<RadioButton>("psihead").Checked = true;
+                    d.Get<Button>("button1").PerformClick();
+                });
+                form.Press("настройкаЕдиницИзмеренияToolStripMenuItem");
+
+                form.Set("locDencity", 1200);
+                form.MouseTo(60);
+
+                // 100 stages of 5.67 m at no flow (the multi-Hz chart's 50 Hz curve), 4.2 m at 60 m3/day;
+                // a metre of water is 1.42197 psi, of this fluid 1.2 times as much
+                Assert.Equal(567 * 1.2 * 1.42197, form.Chart().Curve("Напор").Points[0].Y, 6);
+                Assert.Equal(567 * 1.2 * 1.42197, form.Chart(2).CurveList[1].Points[0].Y, 6);
+                ToolTip tip = (ToolTip)typeof(MainForm).GetField("toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Match head = Regex.Match(tip.GetToolTip(form.Get<ZedGraphControl>("zedGraphControl1")), @"^Напор: ([\d.]+) psi");
+                Assert.Equal(420 * 1.2 * 1.42197, double.Parse(head.Groups[1].Value, CultureInfo.InvariantCulture), 0);
             });
         }
     }

@@ -21,6 +21,14 @@ namespace Calrilio.ESP.Calculator.Tests
                 Assert.Equal(150m, form.Value("numericUpDownStagesQty"));
                 Assert.Equal(630m, form.Value("numericUpDownPumpHead"), 6);
                 Assert.StartsWith("Характеристики насоса ЭЦН5-60-630 (150)", form.Chart().Title.Text);
+
+                // a head under half a stage's is one stage; one over 1000 stages', the most the pump takes
+                form.Set("locPumpHead", 0);
+                Assert.Equal(1m, form.Value("numericUpDownStagesQty"));
+                Assert.Equal(4.2m, form.Value("numericUpDownPumpHead"), 6);
+                form.Set("locPumpHead", 5000);
+                Assert.Equal(1000m, form.Value("numericUpDownStagesQty"));
+                Assert.Equal(4200m, form.Value("numericUpDownPumpHead"), 6);
             });
         }
 

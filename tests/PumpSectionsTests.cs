@@ -80,6 +80,12 @@ namespace Calrilio.ESP.Calculator.Tests
                     Assert.Equal(sections, string.Join("|", Sections(d)));
                     string status = d.Get<StatusStrip>("statusStrip1").Items["status"].Text;
                     Assert.Equal(sections == "" ? "Невозможно подобрать секции для данной ступени и данного напора с указанным допуском" : "", status);
+
+                    // a later search that finds sections drops the message
+                    d.Set("deviationMin", -21);
+                    d.Set("deviationMax", 21);
+                    d.Get<Button>("buttonPickStages").PerformClick();
+                    Assert.Equal("", d.Get<StatusStrip>("statusStrip1").Items["status"].Text);
                 });
 
                 form.Get<Button>("button2").PerformClick();

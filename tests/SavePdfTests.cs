@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Xunit;
 using ZedGraph;
@@ -33,6 +34,30 @@ namespace Calrilio.ESP.Calculator.Tests
                 // the window's chart keeps its own recommended range: 48…90 m3/day at 60 Hz, 40…75 at 50 Hz
                 form.Set("numericUpDownHz", 50);
                 Assert.Equal(40, form.Chart().GraphObjList.OfType<BoxObj>().First().Location.X, 6);
+            });
+        }
+
+        [Fact]
+        public void SavePdfThatFailsSaysWhyAndIsNotReportedAsSaved()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Open("en-US");
+                string folder = Ui.NewTempFolder();
+                string message = null;
+                // the folder is gone by the time the PDF is written
+                Ui.OnDialog("DialogForm", d =>
+                {
+                    Ui.SaveAs(d, Path.Combine(folder, "chart.pdf"));
+                    Directory.Delete(folder, true);
+                });
+                Ui.OnDialog("MessageBoxForm", box => message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+
+                form.Press("сохранитьPDFToolStripMenuItem");
+
+                Assert.Contains(Path.Combine(folder, "chart.pdf"), message);
+                Assert.Equal("", form.Status());
+                Assert.Equal(Ui.Folder, Environment.CurrentDirectory);
             });
         }
     }

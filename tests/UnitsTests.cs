@@ -14,8 +14,16 @@ namespace Calrilio.ESP.Calculator.Tests
             Ui.Run(() =>
             {
                 MainForm form = Ui.Open();
+                // closed without OK: the choice is not taken
+                Ui.OnDialog<MeasureUnits>(d => d.Get<RadioButton>("ft").Checked = true);
+                form.Press("настройкаЕдиницИзмеренияToolStripMenuItem");
+                form.Get<Button>("button1").PerformClick();
+                Assert.Equal(MeasureSettings.HeadUnit.m, MeasureSettings.Load().Head);
+                Assert.Equal("Напор, м", form.Chart().YAxis.Title.Text);
+
                 Ui.OnDialog<MeasureUnits>(d =>
                 {
+                    Assert.True(d.Get<RadioButton>("m").Checked);
                     Assert.True(d.Get<RadioButton>("m3day").Checked);
                     d.Get<RadioButton>("bpd").Checked = true;
                     d.Get<RadioButton>("ft").Checked = true;
@@ -37,6 +45,9 @@ namespace Calrilio.ESP.Calculator.Tests
                 // 100 stages of 5.67 m at no flow; the curve steps by 1.2 m3/day
                 Assert.Equal(567 * 3.28084, pane.Curve("Напор").Points[0].Y, 6);
                 Assert.Equal(1.2 * 6.28981, pane.Curve("Напор").Points[1].X, 6);
+                // the nominal line stands at 60 m3/day
+                BoxObj nominal = pane.GraphObjList.OfType<BoxObj>().ElementAt(1);
+                Assert.Equal(60 * 6.28981, nominal.Location.X + nominal.Location.Width / 2, 6);
 
                 // 840 m of head typed in feet: 200 stages of 4.2 m
                 form.Set("locPumpHead", 2755.9m);

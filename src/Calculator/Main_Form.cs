@@ -63,7 +63,7 @@ namespace Calrilio.ESP.Calculator
 
                 if (measureUnits.Head == MeasureSettings.HeadUnit.psihead)
                 {
-                    tempHead = tempHead * 1000 / (double)numericUpDownDencity.Value;
+                    tempHead = tempHead * (double)numericUpDownDencity.Value / 1000;
                 }
 
                 tempPower = (double)numericUpDownStagesQty.Value * tempPower * Math.Pow((double)numericUpDownSpins.Value / double.Parse(currentStage["Frequency"].ToString()), 3);
@@ -255,7 +255,7 @@ namespace Calrilio.ESP.Calculator
                 double halfBase = Localization.getCapacityValue(0.0025 * Calculate.Q(double.Parse(currentStage["QNominal"].ToString()), decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
 
                 boxObj.Location.Width = 2 * halfBase;
-                boxObj.Location.X = Localization.getCapacityValue(-halfBase + Calculate.Q(Qtemp, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
+                boxObj.Location.X = -halfBase + Localization.getCapacityValue(Calculate.Q(Qtemp, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
 
                 // Calc min and max of power curve
                 double tempCapacity, tempPower, QrangeFrom, QrangeTo, QrangeStep;
@@ -407,7 +407,7 @@ namespace Calrilio.ESP.Calculator
                     decimal showedHead = (decimal)Localization.getHeadValue(tempHead);
                     if (measureUnits.Head == MeasureSettings.HeadUnit.psihead)
                     {
-                        showedHead = showedHead / Properties.Settings.Default.Density * 1000;
+                        showedHead = showedHead * numericUpDownDencity.Value / 1000;
                     }
                     toolTip.IsBalloon = false;
                     toolTip.ToolTipTitle = getString("_at_capacity") + " " + Localization.getCapacityValue(x).ToString("f0") + " " + Localization.getCapacityUnit();

@@ -110,7 +110,7 @@ namespace Calrilio.ESP.Calculator
         {
             locPumpHead.Value = Convert.ToDecimal(Localization.getHeadValue((double)numericUpDownPumpHead.Value));
             numericUpDownPumpHead.Minimum = 0;
-            decimal stagesQty = Math.Round(numericUpDownPumpHead.Value / CalculateCurrentHead());
+            decimal stagesQty = Math.Min(Math.Max(Math.Round(numericUpDownPumpHead.Value / CalculateCurrentHead()), numericUpDownStagesQty.Minimum), numericUpDownStagesQty.Maximum);
             if ((double)numericUpDownStagesQty.Value > 1.01 * (double)stagesQty || (double)numericUpDownStagesQty.Value < 0.99 * (double)stagesQty)
                 numericUpDownStagesQty.Value = stagesQty;
             else

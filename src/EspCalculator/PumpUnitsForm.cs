@@ -456,6 +456,7 @@ namespace Calrilio.ESP.Calculator
 
             var result = filteredUnits.Select(c => new { Key = c.Key, Value = c.Value }).Take(100);
 
+            status.Text = String.Empty;
             if (result.Count() == 0 && Settings.Default.Locale != "en-US")
             {
                 status.Text = "Невозможно подобрать секции для данной ступени и данного напора с указанным допуском";
