@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Calrilio.ESP.Calculator.Properties;
@@ -59,8 +58,7 @@ namespace Calrilio.ESP.Calculator.Tests
                 // a metre of water is 1.42197 psi, of this fluid 1.2 times as much
                 Assert.Equal(567 * 1.2 * 1.42197, form.Chart().Curve("Напор").Points[0].Y, 6);
                 Assert.Equal(567 * 1.2 * 1.42197, form.Chart(2).CurveList[1].Points[0].Y, 6);
-                ToolTip tip = (ToolTip)typeof(MainForm).GetField("toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                Match head = Regex.Match(tip.GetToolTip(form.Get<ZedGraphControl>("zedGraphControl1")), @"^Напор: ([\d.]+) psi");
+                Match head = Regex.Match(form.ReadOutTip().GetToolTip(form.Get<ZedGraphControl>("zedGraphControl1")), @"^Напор: ([\d.]+) psi");
                 Assert.Equal(420 * 1.2 * 1.42197, double.Parse(head.Groups[1].Value, CultureInfo.InvariantCulture), 0);
             });
         }

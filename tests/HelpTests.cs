@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using Xunit;
 
 namespace Calrilio.ESP.Calculator.Tests
@@ -14,7 +13,7 @@ namespace Calrilio.ESP.Calculator.Tests
                 MainForm form = Ui.Open("en-US");
                 // Mono opens no PDF viewer here: Process.Start shows why in a message box (read from Mono's MessageBoxForm)
                 string message = null;
-                Ui.OnDialog("MessageBoxForm", box => message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box), true);
+                Ui.OnDialog("MessageBoxForm", box => message = box.MessageText(), true);
 
                 form.Press("helpToolStripMenuItem1");
                 Ui.Settle();

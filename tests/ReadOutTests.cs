@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -18,8 +17,7 @@ namespace Calrilio.ESP.Calculator.Tests
 
                 form.MouseTo(60);
 
-                // the read-out is shown only in the window's tool tip, which no control exposes
-                ToolTip tip = (ToolTip)typeof(MainForm).GetField("toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ToolTip tip = form.ReadOutTip();
                 string text = tip.GetToolTip(form.Get<ZedGraphControl>("zedGraphControl1"));
                 Assert.Equal("При подаче 60 м3/сут", tip.ToolTipTitle);
                 Match m = Regex.Match(text, @"^Напор: ([\d.]+) м\nМощность: ([\d.]+) кВт \nКПД:  (\d+)%$");

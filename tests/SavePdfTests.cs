@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using Xunit;
 using ZedGraph;
@@ -51,7 +50,7 @@ namespace Calrilio.ESP.Calculator.Tests
                     Ui.SaveAs(d, Path.Combine(folder, "chart.pdf"));
                     Directory.Delete(folder, true);
                 });
-                Ui.OnDialog("MessageBoxForm", box => message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                Ui.OnDialog("MessageBoxForm", box => message = box.MessageText());
 
                 form.Press("сохранитьPDFToolStripMenuItem");
 

@@ -247,6 +247,18 @@ namespace Calrilio.ESP.Calculator.Tests
             timer.Start();
         }
 
+        /// <summary>The text of Mono's message box, which no control of it holds.</summary>
+        public static string MessageText(this Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        /// <summary>The main window's tool tip, where the chart's read-out shows and which no control exposes.</summary>
+        public static ToolTip ReadOutTip(this MainForm form)
+        {
+            return (ToolTip)typeof(MainForm).GetField("toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
         /// <summary>Types a path into Mono's save dialog and presses Save; returns the file name it suggested.</summary>
         public static string SaveAs(Form dialog, string path)
         {
