@@ -62,7 +62,7 @@ namespace Calrilio.ESP.Calculator
             double xMax = 10;
             double xCurve = 0;
 
-            string strNumCurveRange = "";
+            string powerFormat = "";
             
             List<PointD> lstMaxLimit = new List<PointD>();
             List<PointD> lstMinLimit = new List<PointD>();
@@ -110,24 +110,24 @@ namespace Calrilio.ESP.Calculator
                 
                 gp.GraphObjList.Add(text); 
                 
-				double xMin = (double.Parse(currentStage["QNominal"].ToString()) * n / double.Parse(currentStage["Frequency"].ToString()));
+				double xNominal = (double.Parse(currentStage["QNominal"].ToString()) * n / double.Parse(currentStage["Frequency"].ToString()));
 					
-				double xMinBoundaryMin = double.Parse(currentStage["QRecomendedMin"].ToString()) * n / double.Parse(currentStage["Frequency"].ToString());
+				double xRecommendedMin = double.Parse(currentStage["QRecomendedMin"].ToString()) * n / double.Parse(currentStage["Frequency"].ToString());
 				
-				double xMinBoundaryMax = double.Parse(currentStage["QRecomendedMax"].ToString()) * n / double.Parse(currentStage["Frequency"].ToString());
+				double xRecommendedMax = double.Parse(currentStage["QRecomendedMax"].ToString()) * n / double.Parse(currentStage["Frequency"].ToString());
 				
-				double yMin = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QNominal"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
+				double yNominal = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QNominal"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
 				
-				double yMinBoundaryMin = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QRecomendedMin"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
+				double yRecommendedMin = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QRecomendedMin"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
 				
-				double yMinBoundaryMax = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QRecomendedMax"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
+				double yRecommendedMax = (double)numericUpDownStagesQty.Value * this.head(double.Parse(currentStage["QRecomendedMax"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 2);
 				
 				if (measureUnits.Head == MeasureSettings.HeadUnit.psihead){
-					yMin = (yMin * (double)numericUpDownDencity.Value) / 1000;
+					yNominal = (yNominal * (double)numericUpDownDencity.Value) / 1000;
 					
-					yMinBoundaryMin = (yMinBoundaryMin * (double)numericUpDownDencity.Value) / 1000;
+					yRecommendedMin = (yRecommendedMin * (double)numericUpDownDencity.Value) / 1000;
 					
-					yMinBoundaryMax = (yMinBoundaryMax * (double)numericUpDownDencity.Value) / 1000;
+					yRecommendedMax = (yRecommendedMax * (double)numericUpDownDencity.Value) / 1000;
 				}
 					
 				double yPower = (double)numericUpDownStagesQty.Value * this.power(double.Parse(currentStage["QNominal"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 3);
@@ -135,30 +135,30 @@ namespace Calrilio.ESP.Calculator
 				
 				TextObj labelPow = new TextObj();
 				if (Properties.Settings.Default.Units == "US")
-					labelPow = new TextObj(" " + Localization.getPowerValue(yPower / 1000).ToString("f2").Replace(",", ".") + " " + Localization.getPowerUnit()  , Localization.getCapacityValue(xMin),  Localization.getHeadValue(yMin));
+					labelPow = new TextObj(" " + Localization.getPowerValue(yPower / 1000).ToString("f2").Replace(",", ".") + " " + Localization.getPowerUnit()  , Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 				else
 				{
-					if (strNumCurveRange == ""){
+					if (powerFormat == ""){
 						if (yPower < 0.01)
-							strNumCurveRange = "f3";
+							powerFormat = "f3";
 						else if (yPower < 0.1)
-							strNumCurveRange = "f2";
+							powerFormat = "f2";
 						else if (yPower < 1)
-							strNumCurveRange = "f1";
+							powerFormat = "f1";
 						else
-							strNumCurveRange = "f0";
+							powerFormat = "f0";
 					}
 					if (Properties.Settings.Default.Locale == "en-US")
 					{
-						labelPow = new TextObj(" " + yPower.ToString(strNumCurveRange) + " W ", Localization.getCapacityValue(xMin),  Localization.getHeadValue(yMin));
+						labelPow = new TextObj(" " + yPower.ToString(powerFormat) + " W ", Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 						if (yPower > 1000)
-							labelPow = new TextObj(" " + (yPower / 1000).ToString("f1") + " kW " , Localization.getCapacityValue(xMin),  Localization.getHeadValue(yMin));
+							labelPow = new TextObj(" " + (yPower / 1000).ToString("f1") + " kW " , Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 					}
 	                else
 	                {
-						labelPow = new TextObj(" " + yPower.ToString(strNumCurveRange) + " Вт " , Localization.getCapacityValue(xMin),  Localization.getHeadValue(yMin));
+						labelPow = new TextObj(" " + yPower.ToString(powerFormat) + " Вт " , Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 						if (yPower > 1000)
-							labelPow = new TextObj(" " + (yPower / 1000).ToString("f1") + " кВт " , Localization.getCapacityValue(xMin),  Localization.getHeadValue(yMin));
+							labelPow = new TextObj(" " + (yPower / 1000).ToString("f1") + " кВт " , Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 	                }
 				}
 				
@@ -168,20 +168,20 @@ namespace Calrilio.ESP.Calculator
                 gp.GraphObjList.Add(labelPow);
                 
                 if(tempY > 0 && tempX > 0){
-					LineObj lineHead = new LineObj(Color.Black, Localization.getCapacityValue(tempX), Localization.getHeadValue(tempY), Localization.getCapacityValue(xMin),  Localization.getHeadValue(yMin));
+					LineObj lineHead = new LineObj(Color.Black, Localization.getCapacityValue(tempX), Localization.getHeadValue(tempY), Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 	               	lineHead.Line.Style = System.Drawing.Drawing2D.DashStyle.Dash;
 	                lineHead.Line.Width = 2.0f;
 	                gp.GraphObjList.Add(lineHead);
 	                lineHead.IsClippedToChartRect = true;
                 }
                 
-                tempX = xMin;
+                tempX = xNominal;
                 
-                tempY = yMin;
+                tempY = yNominal;
 				
-				lstMinLimit.Add(new PointD(Localization.getCapacityValue(xMinBoundaryMin),Localization.getHeadValue(yMinBoundaryMin)));
+				lstMinLimit.Add(new PointD(Localization.getCapacityValue(xRecommendedMin),Localization.getHeadValue(yRecommendedMin)));
 				
-				lstMaxLimit.Add(new PointD(Localization.getCapacityValue(xMinBoundaryMax),Localization.getHeadValue(yMinBoundaryMax)));
+				lstMaxLimit.Add(new PointD(Localization.getCapacityValue(xRecommendedMax),Localization.getHeadValue(yRecommendedMax)));
 			}
 
 				double x5Curve = (double.Parse(currentStage["QRecomendedMin"].ToString()) * (n + 20)) / double.Parse(currentStage["Frequency"].ToString());

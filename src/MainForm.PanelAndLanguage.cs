@@ -255,10 +255,10 @@ namespace Calrilio.ESP.Calculator
             labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * (double)Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
 
             this.Text += " v. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version
-                    + " [DB: " + RetrieveDbLatChange() + "]";
+                    + " [DB: " + RetrieveDbLastChange() + "]";
         }
 
-        string RetrieveDbLatChange()
+        string RetrieveDbLastChange()
         {
             conn = new SQLiteConnection("Data Source=" + Properties.Settings.Default.DataSource);
             conn.Open();

@@ -43,9 +43,9 @@ namespace Calrilio.ESP.Calculator
             // Очищаем список кривых, если надо перерисовать график
 
             // Создадим список точек
-            PointPairList list1 = new PointPairList();
-            PointPairList list2 = new PointPairList();
-            PointPairList list3 = new PointPairList();
+            PointPairList headPoints = new PointPairList();
+            PointPairList efficiencyPoints = new PointPairList();
+            PointPairList powerPoints = new PointPairList();
             // Координаты точек
             int iMax = int.Parse(currentStage["QAllowedMax"].ToString());
             double maxHead = 0;
@@ -57,7 +57,7 @@ namespace Calrilio.ESP.Calculator
             for (double i = 0; i <= iMax; i += step)
             {
                 double tempHead = head(i);
-                double tempHead2 = efficiency(i);
+                double tempEfficiency = efficiency(i);
                 double tempPower = power(i) / 1000.0;
                 tempHead = (double)numericUpDownStagesQty.Value * tempHead * Math.Pow((double)numericUpDownSpins.Value / double.Parse(currentStage["Frequency"].ToString()), 2);
 
@@ -76,9 +76,9 @@ namespace Calrilio.ESP.Calculator
                 x = Localization.getCapacityValue(x);
 
                 // Добавляем в список точку
-                list1.Add(x, h);
-                list2.Add(x, tempHead2);
-                list3.Add(x, p);
+                headPoints.Add(x, h);
+                efficiencyPoints.Add(x, tempEfficiency);
+                powerPoints.Add(x, p);
 
                 //Отметим максимумы оси Y1 и Y2
                 if (h > maxHead)
@@ -112,50 +112,50 @@ namespace Calrilio.ESP.Calculator
             }
 
             // Добавим кривую с заданным типом точки
-            LineItem CurveHead = myPane.AddCurve("Напор", list1, Color.Red, my1st_point_shape);
+            LineItem curve = myPane.AddCurve("Напор", headPoints, Color.Red, my1st_point_shape);
 
-            CurveHead.Symbol.Fill = new Fill(Color.White);
-            CurveHead.Line.IsAntiAlias = true;
+            curve.Symbol.Fill = new Fill(Color.White);
+            curve.Line.IsAntiAlias = true;
 
-            CurveHead.Line.Width = 2.0F;
-            CurveHead.Line.IsSmooth = true;
+            curve.Line.Width = 2.0F;
+            curve.Line.IsSmooth = true;
 
-            PointPairList list5 = new PointPairList();
+            PointPairList overflowPoints = new PointPairList();
 
             double tempLocShaftPower;
 
             if (double.TryParse(locShaftPower.Text, out tempLocShaftPower))
             {
-                foreach (var element in list3)
+                foreach (var element in powerPoints)
                 {
                     if (element.Y >= tempLocShaftPower)
                     {
-                        list5.Add(element);
+                        overflowPoints.Add(element);
                     }
                 }
             }
 
-            if (list5.Capacity > 0)
+            if (overflowPoints.Capacity > 0)
             {
-                CurveHead = myPane.AddCurve("Переполнение", list5, Color.DarkRed, my3rd_point_shape);
-                CurveHead.Line.Width = 2.0F;
-                CurveHead.Line.IsAntiAlias = true;
-                CurveHead.IsY2Axis = true;
+                curve = myPane.AddCurve("Переполнение", overflowPoints, Color.DarkRed, my3rd_point_shape);
+                curve.Line.Width = 2.0F;
+                curve.Line.IsAntiAlias = true;
+                curve.IsY2Axis = true;
             }
 
-            CurveHead = myPane.AddCurve("Мощность", list3, Color.FromArgb(255, 0, 174, 239), my3rd_point_shape);
-            CurveHead.Symbol.Fill = new Fill(Color.White);
-            CurveHead.Line.Width = 2.0F;
-            CurveHead.Line.IsAntiAlias = true;
-            CurveHead.IsY2Axis = true;
-            CurveHead.Line.IsSmooth = true;
+            curve = myPane.AddCurve("Мощность", powerPoints, Color.FromArgb(255, 0, 174, 239), my3rd_point_shape);
+            curve.Symbol.Fill = new Fill(Color.White);
+            curve.Line.Width = 2.0F;
+            curve.Line.IsAntiAlias = true;
+            curve.IsY2Axis = true;
+            curve.Line.IsSmooth = true;
 
-            CurveHead = myPane.AddCurve("КПД", list2, Color.FromArgb(255, 0, 166, 81), my2sd_point_shape);
-            CurveHead.Symbol.Fill = new Fill(Color.White);
-            CurveHead.Line.Width = 2.0F;
-            CurveHead.Line.IsAntiAlias = true;
-            CurveHead.Line.IsSmooth = true;
-            CurveHead.YAxisIndex = 1;
+            curve = myPane.AddCurve("КПД", efficiencyPoints, Color.FromArgb(255, 0, 166, 81), my2sd_point_shape);
+            curve.Symbol.Fill = new Fill(Color.White);
+            curve.Line.Width = 2.0F;
+            curve.Line.IsAntiAlias = true;
+            curve.Line.IsSmooth = true;
+            curve.YAxisIndex = 1;
             
 
             if (Properties.Settings.Default.Locale == "en-US")
@@ -247,21 +247,21 @@ namespace Calrilio.ESP.Calculator
                 // Calculate box horizontal size
                 // Location.X
 
-                box.Location.X = Localization.getCapacityValue(Calculate.Q(QMin, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
-                box.Location.Width = Localization.getCapacityValue(Calculate.Q(QMax, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value) - Calculate.Q(QMin, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
+                boxRecommended.Location.X = Localization.getCapacityValue(Calculate.Q(QMin, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
+                boxRecommended.Location.Width = Localization.getCapacityValue(Calculate.Q(QMax, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value) - Calculate.Q(QMin, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
 
                 // Draw current work line ( shaderfill line )
 
                 double halfBase = Localization.getCapacityValue(0.0025 * Calculate.Q(double.Parse(currentStage["QNominal"].ToString()), decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
 
-                boxObj.Location.Width = 2 * halfBase;
-                boxObj.Location.X = -halfBase + Localization.getCapacityValue(Calculate.Q(Qtemp, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
+                boxNominal.Location.Width = 2 * halfBase;
+                boxNominal.Location.X = -halfBase + Localization.getCapacityValue(Calculate.Q(Qtemp, decimal.Parse(currentStage["Frequency"].ToString()), numericUpDownSpins.Value));
 
                 // Calc min and max of power curve
-                double tempCapacity, tempPower, QrangeFrom, QrangeTo, QrangeStep;
+                double tempPumpPower, tempPower, QrangeFrom, QrangeTo, QrangeStep;
 
                 MaxWorkingPumpPower = 0;
-                tempCapacity = 0;
+                tempPumpPower = 0;
                 tempPower = 0;
 
                 QrangeFrom = QMin;
@@ -272,11 +272,11 @@ namespace Calrilio.ESP.Calculator
                 for (var i = QrangeFrom; i <= QrangeTo; i += QrangeStep)
                 {
                     tempPower = power(i) / 1000.0;
-                    tempCapacity = (double)numericUpDownStagesQty.Value * tempPower;
+                    tempPumpPower = (double)numericUpDownStagesQty.Value * tempPower;
 
-                    if (tempCapacity > MaxWorkingPumpPower)
+                    if (tempPumpPower > MaxWorkingPumpPower)
                     {
-                        MaxWorkingPumpPower = tempCapacity;
+                        MaxWorkingPumpPower = tempPumpPower;
                     }
                 }
 
@@ -301,11 +301,11 @@ namespace Calrilio.ESP.Calculator
                 for (var i = QrangeFrom; i <= QrangeTo; i += QrangeStep)
                 {
                     tempPower = power(i) / 1000.0;
-                    tempCapacity = (double)numericUpDownStagesQty.Value * tempPower;
+                    tempPumpPower = (double)numericUpDownStagesQty.Value * tempPower;
 
-                    if (tempCapacity > MaxAllowedPumpPower)
+                    if (tempPumpPower > MaxAllowedPumpPower)
                     {
-                        MaxAllowedPumpPower = tempCapacity;
+                        MaxAllowedPumpPower = tempPumpPower;
                     }
                 }
 

@@ -270,11 +270,11 @@ namespace Calrilio.ESP.Calculator
                 if (tabControl1.SelectedIndex == 0)
                 {
                     // InitChart hands the range boxes and the shaft warning over to the new chart: the window's chart keeps its own
-                    BoxObj[] boxes = { box, boxObj, boxPower };
+                    BoxObj[] boxes = { boxRecommended, boxNominal, boxPower };
                     TextObj warning = shaftWarning;
                     InitChart(zgc);
                     CreateChart(zgc);
-                    box = boxes[0]; boxObj = boxes[1]; boxPower = boxes[2]; shaftWarning = warning;
+                    boxRecommended = boxes[0]; boxNominal = boxes[1]; boxPower = boxes[2]; shaftWarning = warning;
                 }
                 else
                 {

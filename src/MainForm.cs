@@ -21,8 +21,8 @@ namespace Calrilio.ESP.Calculator
 
         private SQLiteConnection conn;
         private SQLiteDataReader stage;
-        private BoxObj box;
-        private BoxObj boxObj;
+        private BoxObj boxRecommended;
+        private BoxObj boxNominal;
         private BoxObj boxPower;
         private ResourceManager _resourceManager;
         private long ROWID;
@@ -465,27 +465,27 @@ namespace Calrilio.ESP.Calculator
 
 			//--------
 			// Рекомендуемый диапазон
-			box = new BoxObj(
+			boxRecommended = new BoxObj(
 				int.Parse(currentStage["QRecomendedMin"].ToString()),
 				99999,
 				int.Parse(currentStage["QRecomendedMax"].ToString()) - int.Parse(currentStage["QRecomendedMin"].ToString()),
 				99999,
 				Color.Empty, Color.FromArgb(150, Color.Orange));
-			box.Fill = new Fill(Color.White, Color.FromArgb(200, Color.Orange), 90.0f);
-			box.ZOrder = ZOrder.F_BehindGrid; // Под сеткой
-			box.IsClippedToChartRect = true;
+			boxRecommended.Fill = new Fill(Color.White, Color.FromArgb(200, Color.Orange), 90.0f);
+			boxRecommended.ZOrder = ZOrder.F_BehindGrid; // Под сеткой
+			boxRecommended.IsClippedToChartRect = true;
 
-			area.GraphObjList.Add(box);
+			area.GraphObjList.Add(boxRecommended);
 			//--------          
 
 			//--------
 			// Вертикальная полоса номинального режима
 
-			boxObj = new BoxObj(double.Parse(currentStage["QNominal"].ToString()) - 0.25, 99999, 0.5, 99999, Color.Empty, Color.Orange);
-			boxObj.ZOrder = ZOrder.E_BehindCurves; // За кривой
-			boxObj.IsClippedToChartRect = true;
+			boxNominal = new BoxObj(double.Parse(currentStage["QNominal"].ToString()) - 0.25, 99999, 0.5, 99999, Color.Empty, Color.Orange);
+			boxNominal.ZOrder = ZOrder.E_BehindCurves; // За кривой
+			boxNominal.IsClippedToChartRect = true;
 
-			area.GraphObjList.Add(boxObj);
+			area.GraphObjList.Add(boxNominal);
 
 			//--------          
 

@@ -160,7 +160,7 @@ namespace Calrilio.ESP.Calculator
       }
     }
 
-    private void atm_CheckedChanged(object sender, EventArgs e)
+    private void mpa_CheckedChanged(object sender, EventArgs e)
     {
       if (this.mpa.Checked)
       {
@@ -345,7 +345,7 @@ namespace Calrilio.ESP.Calculator
       this.mpa.Name = "mpa";
       this.mpa.TabStop = true;
       this.mpa.UseVisualStyleBackColor = true;
-      this.mpa.CheckedChanged += new EventHandler(this.atm_CheckedChanged);
+      this.mpa.CheckedChanged += new EventHandler(this.mpa_CheckedChanged);
       // density
       resources.ApplyResources(this.groupBox5, "groupBox5");
       this.groupBox5.Controls.Add(this.api);
