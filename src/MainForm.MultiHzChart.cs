@@ -133,7 +133,7 @@ namespace Calrilio.ESP.Calculator
 				double yPower = (double)numericUpDownStagesQty.Value * this.power(double.Parse(currentStage["QNominal"].ToString())) * Math.Pow(n / double.Parse(currentStage["Frequency"].ToString()), 3);
 				yPower = (yPower * (double)numericUpDownDencity.Value) / 1000;
 				
-				TextObj labelPow = new TextObj();
+				TextObj labelPow;
 				if (Properties.Settings.Default.Units == "US")
 					labelPow = new TextObj(" " + Localization.getPowerValue(yPower / 1000).ToString("f2").Replace(",", ".") + " " + Localization.getPowerUnit()  , Localization.getCapacityValue(xNominal),  Localization.getHeadValue(yNominal));
 				else
@@ -227,7 +227,7 @@ namespace Calrilio.ESP.Calculator
 		{
 			GraphPane pane1 = zedGraphControl1.GraphPane;
 			
-			int k = (int)Math.Round((double)(pane1.Rect.Width / 360f));
+			int k = (int)Math.Round(pane1.Rect.Width / 360f);
 			k -= 2;
             
             pane1.Title.FontSpec.Size = (14 - k);

@@ -123,7 +123,7 @@ namespace Calrilio.ESP.Calculator
             if (numericUpDownStagesQty.Value > numericUpDownStagesQty.Maximum) numericUpDownStagesQty.Value = numericUpDownStagesQty.Maximum;
             decimal pumpHead = numericUpDownStagesQty.Value * CalculateCurrentHead();
             numericUpDownPumpHead.Value = pumpHead;
-            labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * (double)Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
+            labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
             CreateChart(zedGraphControl1);
             CreateChartPoly(zedGraphControl2);
         }
@@ -252,7 +252,7 @@ namespace Calrilio.ESP.Calculator
             LabelQCalculatedTextChanged(labelQCalculated, EventArgs.Empty);
             CreateChart(zedGraphControl1);
             CreateChartPoly(zedGraphControl2);
-            labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * (double)Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
+            labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
 
             this.Text += " v. " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version
                     + " [DB: " + RetrieveDbLastChange() + "]";
@@ -436,7 +436,7 @@ namespace Calrilio.ESP.Calculator
         void LocDencityValueChanged(object sender, EventArgs e)
         {
             decimal val = Convert.ToDecimal(Localization.setDencityValue((double)locDencity.Value));
-            if ((int)measureUnits.Dencity == 0)
+            if (measureUnits.Dencity == MeasureSettings.DencityUnit.kgperm3)
             {
                 if (val < 400) val = 400;
                 if (val > 2000) val = 2000;
@@ -447,7 +447,7 @@ namespace Calrilio.ESP.Calculator
 
         void ЕдиницыИзмренияToolStripMenuItemDropDownOpened(object sender, EventArgs e)
         {
-            numericUpDownDencity.Value = Convert.ToDecimal(Localization.setDencityValue((double)(double)locDencity.Value));
+            numericUpDownDencity.Value = Convert.ToDecimal(Localization.setDencityValue((double)locDencity.Value));
             numericUpDownPumpHead.Value = Localization.setHeadValue(locPumpHead.Value);
         }
         #endregion Event handlers **************************************************
@@ -499,7 +499,7 @@ namespace Calrilio.ESP.Calculator
 
         private bool isSetUnit()
         {
-            return Math.Round((decimal)unitSetQty) == Math.Round(numericUpDownStagesQty.Value);
+            return unitSetQty == Math.Round(numericUpDownStagesQty.Value);
         }
 
         private void MainForm_Resize(object sender, EventArgs e)

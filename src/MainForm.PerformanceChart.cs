@@ -71,7 +71,7 @@ namespace Calrilio.ESP.Calculator
 
                 x = i * (double)numericUpDownSpins.Value / double.Parse(currentStage["Frequency"].ToString());
 
-                h = (double)Localization.getHeadValue(tempHead);
+                h = Localization.getHeadValue(tempHead);
                 p = Localization.getPowerValue(tempPower);
                 x = Localization.getCapacityValue(x);
 
@@ -176,7 +176,7 @@ namespace Calrilio.ESP.Calculator
                 
                 isSetUnit();
                 myPane.Title.Text = myPane.Title.Text + Environment.NewLine + "RPM: " + numericUpDownSpins.Value.ToString("f0") + "    Hz: " + numericUpDownHz.Value.ToString("f1").Replace(",", ".") + "    Gravity: " + Localization.getDencityValue((double)numericUpDownDencity.Value).ToString("f1").Replace(",", ".") + " " + Localization.getDencityUnit();
-                myPane.Title.Text = myPane.Title.Text + Environment.NewLine + " Differential pressure: " + Localization.getPressureValue((double)(numericUpDownDencity.Value * 9.81m * numericUpDownPumpHead.Value / new decimal(1000000))).ToString("f2").Replace(",", ".") + " " + Localization.getPressureUnit();
+                myPane.Title.Text = myPane.Title.Text + Environment.NewLine + " Differential pressure: " + Localization.getPressureValue((double)(numericUpDownDencity.Value * 9.81m * numericUpDownPumpHead.Value / 1000000m)).ToString("f2").Replace(",", ".") + " " + Localization.getPressureUnit();
 
             }
             else
@@ -207,7 +207,7 @@ namespace Calrilio.ESP.Calculator
                 myPane.Title.Text = myPane.Title.Text + Environment.NewLine + "Частота: " + numericUpDownSpins.Value.ToString("f0") + " об./мин – " + numericUpDownHz.Value.ToString("f1") + " Гц " +
                     Environment.NewLine + "Плотность рабочей жидкости: " + Localization.getDencityValue((double)numericUpDownDencity.Value).ToString("f1") + " " + Localization.getDencityUnit();
 
-                myPane.Title.Text = myPane.Title.Text + Environment.NewLine + "Развиваемое  давление: " + Localization.getPressureValue((double)(numericUpDownDencity.Value * 9.81m * numericUpDownPumpHead.Value / new decimal(1000000))).ToString("f2").Replace(",", ".") + " " + Localization.getPressureUnit();
+                myPane.Title.Text = myPane.Title.Text + Environment.NewLine + "Развиваемое  давление: " + Localization.getPressureValue((double)(numericUpDownDencity.Value * 9.81m * numericUpDownPumpHead.Value / 1000000m)).ToString("f2").Replace(",", ".") + " " + Localization.getPressureUnit();
 
             }
             // Вызываем метод AxisChange (), чтобы обновить данные об осях.
@@ -393,14 +393,11 @@ namespace Calrilio.ESP.Calculator
                 prevMouseX = x;
                 prevMouseY = y;
 
-                string tmp = "Подача: " + x.ToString("f0") + " м3/сут. ";
                 // Пересчитываем кв.м/сут обратно в м3/сут для функции head(y)
                 x = Localization.setCapacityValue(x);
                 double tempCapacity = x * double.Parse(currentStage["Frequency"].ToString()) / (double)numericUpDownSpins.Value;
                 double tempPowerX = (double)numericUpDownStagesQty.Value * power(tempCapacity) * Math.Pow((x / tempCapacity), 3) / 1000;
                 double tempHead = (double)numericUpDownStagesQty.Value * head(tempCapacity) * Math.Pow((x / tempCapacity), 2);
-
-                tmp = tmp + "Напор: " + tempHead.ToString("f1") + " м.  Мощность " + tempPowerX.ToString("f3") + " кВт";
 
                 if (tempHead > 0)
                 {

@@ -99,7 +99,7 @@ namespace Calrilio.ESP.Calculator
             string SQL = "SELECT ROWID, * FROM Stage WHERE TRIM(Stage) = (@stage) OR (TRIM(StageEn) = @stage)";
             Console.WriteLine(SQL);
             var command = new SQLiteCommand(SQL, conn);
-            command.Parameters.AddWithValue("@stage", this.comboBoxStage.Text.ToString().Trim());
+            command.Parameters.AddWithValue("@stage", this.comboBoxStage.Text.Trim());
             stage = command.ExecuteReader();
 
             if (stage.Read())
@@ -179,7 +179,7 @@ namespace Calrilio.ESP.Calculator
 
                 labelSerie.Text = currentStage["Serie"].ToString();
                 labelQ.Text = currentStage["QNominal"].ToString();
-                labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * (double)Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
+                labelNominalHead.Text = ((double)numericUpDownStagesQty.Value * Localization.getHeadValue(head(double.Parse(currentStage["QNominal"].ToString())))).ToString("f2");
 
                 if (bool.Parse(stage["IsEnergoefficient"].ToString()))
                 {
@@ -212,7 +212,7 @@ namespace Calrilio.ESP.Calculator
             string SQL2 = "SELECT Serie.DiamMM, Serie.SerieUS FROM Serie LEFT JOIN Stage ON (TRIM(Stage.Serie) = TRIM(Serie.Serie)) WHERE( Stage.Stage = TRIM(@stage)) OR ( Stage.StageEn = TRIM(@stage))";
             Console.WriteLine(SQL2);
             var command2 = new SQLiteCommand(SQL2, conn);
-            command2.Parameters.AddWithValue("@stage", this.comboBoxStage.Text.ToString().Trim());
+            command2.Parameters.AddWithValue("@stage", this.comboBoxStage.Text.Trim());
             SQLiteDataReader series = command2.ExecuteReader();
             if (series.Read())
             {

@@ -425,9 +425,8 @@ namespace Calrilio.ESP.Calculator
                 var keyParts = new List<string>();
                 double sum = 0d;
 
-                foreach (var unitLength in combination)
+                foreach (var length in combination)
                 {
-                    var length = (double)unitLength;
                     keyParts.Add(length.ToString());
                     // assuming we have unique lengths in lenghtToHead dictionary
                     double head = 0d;
