@@ -119,7 +119,7 @@ namespace Calrilio.ESP.Calculator
 
         void NumericUpDownStagesQtyValueChanged(object sender, EventArgs e)
         {
-            if (numericUpDownStagesQty.Value < 1) numericUpDownStagesQty.Value = 1;
+            if (numericUpDownStagesQty.Value < numericUpDownStagesQty.Minimum) numericUpDownStagesQty.Value = numericUpDownStagesQty.Minimum;
             if (numericUpDownStagesQty.Value > numericUpDownStagesQty.Maximum) numericUpDownStagesQty.Value = numericUpDownStagesQty.Maximum;
             decimal pumpHead = numericUpDownStagesQty.Value * CalculateCurrentHead();
             numericUpDownPumpHead.Value = pumpHead;
@@ -438,8 +438,8 @@ namespace Calrilio.ESP.Calculator
             decimal val = Convert.ToDecimal(Localization.setDencityValue((double)locDencity.Value));
             if (measureUnits.Dencity == MeasureSettings.DencityUnit.kgperm3)
             {
-                if (val < 400) val = 400;
-                if (val > 2000) val = 2000;
+                if (val < numericUpDownDencity.Minimum) val = numericUpDownDencity.Minimum;
+                if (val > numericUpDownDencity.Maximum) val = numericUpDownDencity.Maximum;
             }
             numericUpDownDencity.Value = val;
             locDencity.Value = Convert.ToDecimal(Localization.getDencityValue((double)val));

@@ -491,13 +491,13 @@ namespace Calrilio.ESP.Calculator
 
         private void NumericUpDownHzValueChanged(object sender, EventArgs e)
         {
-            if (numericUpDownHz.Value < 35)
+            if (numericUpDownHz.Value < numericUpDownHz.Minimum)
             {
-                numericUpDownHz.Value = 35;
+                numericUpDownHz.Value = numericUpDownHz.Minimum;
             }
-            if (numericUpDownHz.Value > 250)
+            if (numericUpDownHz.Value > numericUpDownHz.Maximum)
             {
-                numericUpDownHz.Value = 250;
+                numericUpDownHz.Value = numericUpDownHz.Maximum;
             }
 
             if (!pmmToolStripMenuItem.Checked)
