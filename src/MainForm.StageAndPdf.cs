@@ -26,7 +26,7 @@ namespace Calrilio.ESP.Calculator
             else
             {
                 s = "Подобрать секции для подачи ";
-            };
+            }
             unitCalcItem.Tag = s + Localization.getCapacityValue(this.pickedQ).ToString("f0") + " " + Localization.getCapacityUnit();
             unitCalcItem.Click += new System.EventHandler(this.unitCalcItem_Click);
             menuStrip.Items.Insert(0, unitCalcItem);
@@ -39,7 +39,7 @@ namespace Calrilio.ESP.Calculator
             else
             {
                 s = "Установить номинальную подачу на ";
-            };
+            }
             denominatedItem.Tag = s + Localization.getCapacityValue(this.pickedQ).ToString("f0") + " " + Localization.getCapacityUnit();
             denominatedItem.Click += new System.EventHandler(this.denominatedItem_Click);
             menuStrip.Items.Insert(0, denominatedItem);
@@ -50,8 +50,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     menuStrip.Items.Remove(item);
                     break;
-                };
-            };
+                }
+            }
 
             foreach (ToolStripMenuItem item in menuStrip.Items)
             {
@@ -59,8 +59,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     menuStrip.Items.Remove(item);
                     break;
-                };
-            };
+                }
+            }
 
             foreach (ToolStripMenuItem item in menuStrip.Items)
             {
@@ -68,8 +68,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     item.Text = getString(item.Tag.ToString());
                 }
-                catch { };
-            };
+                catch { }
+            }
         }
 
         void denominatedItem_Click(object sender, EventArgs e)
@@ -169,7 +169,7 @@ namespace Calrilio.ESP.Calculator
                 else
                 {
                     Settings.Default.RpmPerHz = 60.00;
-                };
+                }
                 
                 this.QAdjusted = 0;
 
@@ -189,7 +189,7 @@ namespace Calrilio.ESP.Calculator
                 else
                 {
                     comboBoxShaft.Enabled = true;
-                };
+                }
             }
             else
             {
@@ -200,8 +200,8 @@ namespace Calrilio.ESP.Calculator
                 else
                 {
                     MessageBox.Show("Ступень не найдена!");
-                };
-            };
+                }
+            }
 
             conn.Close();
             conn.Dispose();
@@ -223,7 +223,7 @@ namespace Calrilio.ESP.Calculator
             else
             {
                 this.labelSerieDiameter.Text = "";
-            };
+            }
             conn.Close();
             conn.Dispose();            
 
@@ -280,7 +280,7 @@ namespace Calrilio.ESP.Calculator
                 {
                     InitChartPoly(zgc);
                     CreateChartPoly(zgc);
-                };
+                }
                 zgc.Width  = 2200;
                 zgc.Height = 1700;
                 zgc.BorderStyle = BorderStyle.None;
@@ -325,7 +325,7 @@ namespace Calrilio.ESP.Calculator
                     System.Windows.Forms.MessageBox.Show(ioe.Message);
                     Directory.SetCurrentDirectory(path);
                     return;
-                };
+                }
                 myDocument.Close();
                
                 this.toolStripStatusXY.Text = getString("_chart_saved");
@@ -336,9 +336,9 @@ namespace Calrilio.ESP.Calculator
                 }
                 catch
                 {
-                };
+                }
                 Directory.SetCurrentDirectory(path);
-            };            
+            }            
         }
 
         void СохранитьPDFToolStripMenuItemClick(object sender, EventArgs e)
@@ -357,7 +357,7 @@ namespace Calrilio.ESP.Calculator
             {
                 numericUpDownMinSpin.Value = (decimal)((double) numericUpDownMin.Value * Settings.Default.RpmPerHz);
             }
-            catch { };
+            catch { }
 
             CreateChartPoly(zedGraphControl2);
         }
@@ -368,13 +368,13 @@ namespace Calrilio.ESP.Calculator
             {
                 numericUpDownMax.Value = numericUpDownMin.Value;
                 toolStripStatusXY.Text = getString("_minimax");
-            };
+            }
             
             try
             {
                 numericUpDownMaxSpin.Value = (decimal)((double) numericUpDownMax.Value * Settings.Default.RpmPerHz);
             }
-            catch { };
+            catch { }
 
             CreateChartPoly(zedGraphControl2);
         }
@@ -385,7 +385,7 @@ namespace Calrilio.ESP.Calculator
             {
                 numericUpDownStepSpin.Value = (decimal)((double) numericUpDownStep.Value * Settings.Default.RpmPerHz);
             }
-            catch { };
+            catch { }
 
             CreateChartPoly(zedGraphControl2);
         }
@@ -402,7 +402,7 @@ namespace Calrilio.ESP.Calculator
                 if (xValue == this.prevMouseX2 && yValue == this.prevMouseY2)
                 {
 				    return false;
-				};
+				}
 
                 this.prevMouseX2 = xValue;
                 this.prevMouseY2 = yValue;
@@ -416,7 +416,7 @@ namespace Calrilio.ESP.Calculator
 			{
 				toolTip.SetToolTip(zedGraphControl2, "");
                 this.toolStripStatusXY.Text = "";
-			};
+			}
             return true;
         }
 
@@ -428,8 +428,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     menuStrip.Items.Remove(item);
                     break;
-                };
-            };
+                }
+            }
             
             foreach (ToolStripMenuItem item in menuStrip.Items)
             {
@@ -437,8 +437,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     menuStrip.Items.Remove(item);
                     break;
-                };
-            };
+                }
+            }
 
             foreach (ToolStripMenuItem item in menuStrip.Items)
             {
@@ -446,8 +446,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     item.Text = getString(item.Tag.ToString());
                 }
-                catch { };
-            };
+                catch { }
+            }
         }
 
         void unitCalcItem_Click(object sender, EventArgs e)
@@ -476,7 +476,7 @@ namespace Calrilio.ESP.Calculator
             {
                 numericUpDownMin.Value = (decimal)((double) numericUpDownMinSpin.Value / Settings.Default.RpmPerHz);
             }
-            catch { };
+            catch { }
         }
 
         void NumericUpDownMaxHzValueChanged(object sender, EventArgs e)
@@ -485,7 +485,7 @@ namespace Calrilio.ESP.Calculator
             {
                 numericUpDownMax.Value = (decimal)((double) numericUpDownMaxSpin.Value / Settings.Default.RpmPerHz);
             }
-            catch { };
+            catch { }
         }
 
         void NumericUpDownStepHzValueChanged(object sender, EventArgs e)
@@ -494,7 +494,7 @@ namespace Calrilio.ESP.Calculator
             {
                 numericUpDownStep.Value = (decimal)((double) numericUpDownStepSpin.Value / Settings.Default.RpmPerHz);
             }
-            catch { };
+            catch { }
         }
 
         private void ZoomReset()
