@@ -24,8 +24,8 @@ namespace Calrilio.ESP.Calculator
 			{
 				string tempString = comboBoxStage.Text;
 
-				// ≈сли после ¬ имени всякий∈ посторонние комментарии добавленные производителем
-				// такие как C50, Weight Ч 2185 kg, Length Ч 6335 mm Ч samples not for calculation Т
+				// Если в имени после @ стоят посторонние комментарии, добавленные производителем,
+				// такие как C50, Weight — 2185 kg, Length — 6335 mm — samples not for calculation,
 				// то обрезать их
 				if (tempString.IndexOf("@") > 0){
 					tempString = tempString.Substring(0, tempString.IndexOf("@"));			
