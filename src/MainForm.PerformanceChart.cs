@@ -174,7 +174,6 @@ namespace Calrilio.ESP.Calculator
                 }
                 myPane.Title.Text = myPane.Title.Text + Math.Round(numericUpDownStagesQty.Value) + "STG (" + RoundTo50(Convert.ToDecimal(Localization.getHeadValue((double)numericUpDownPumpHead.Value))) + " " + Localization.getHeadUnit() + ")";
                 
-                isSetUnit();
                 myPane.Title.Text = myPane.Title.Text + Environment.NewLine + "RPM: " + numericUpDownSpins.Value.ToString("f0") + "    Hz: " + numericUpDownHz.Value.ToString("f1").Replace(",", ".") + "    Gravity: " + Localization.getDencityValue((double)numericUpDownDencity.Value).ToString("f1").Replace(",", ".") + " " + Localization.getDencityUnit();
                 myPane.Title.Text = myPane.Title.Text + Environment.NewLine + " Differential pressure: " + Localization.getPressureValue((double)(numericUpDownDencity.Value * 9.81m * numericUpDownPumpHead.Value / 1000000m)).ToString("f2").Replace(",", ".") + " " + Localization.getPressureUnit();
 
