@@ -94,7 +94,7 @@ namespace Calrilio.ESP.Calculator.Tests
         }
 
         [Fact]
-        public void IssueExamplesShowAsRounded()
+        public void ConvertedCapacityHeadAndSectionLengthRound()
         {
             try
             {
