@@ -113,7 +113,7 @@ namespace Calrilio.ESP.Calculator
     private void button1_Click(object sender, EventArgs e)
     {
       MeasureSettings.Save(this.units);
-      base.Close();
+      this.Close();
     }
 
     private void m_CheckedChanged(object sender, EventArgs e)
@@ -267,7 +267,7 @@ namespace Calrilio.ESP.Calculator
       this.Pressure.SuspendLayout();
       this.groupBox5.SuspendLayout();
       this.groupBox6.SuspendLayout();
-      base.SuspendLayout();
+      this.SuspendLayout();
       // head
       resources.ApplyResources(this.groupBox2, "groupBox2");
       this.groupBox2.Controls.Add(this.psihead);
@@ -378,19 +378,19 @@ namespace Calrilio.ESP.Calculator
       this.mm.CheckedChanged += new EventHandler(this.mm_CheckedChanged);
       // form
       resources.ApplyResources(this, "$this");
-      base.AutoScaleMode = AutoScaleMode.Font;
-      base.Controls.Add(this.groupBox6);
-      base.Controls.Add(this.groupBox5);
-      base.Controls.Add(this.Pressure);
-      base.Controls.Add(this.button1);
-      base.Controls.Add(this.groupBox4);
-      base.Controls.Add(this.groupBox3);
-      base.Controls.Add(this.groupBox2);
-      base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-      base.MaximizeBox = false;
-      base.MinimizeBox = false;
-      base.Name = "MeasureUnits";
-      base.Load += new EventHandler(this.MeasureUnits_Load);
+      this.AutoScaleMode = AutoScaleMode.Font;
+      this.Controls.Add(this.groupBox6);
+      this.Controls.Add(this.groupBox5);
+      this.Controls.Add(this.Pressure);
+      this.Controls.Add(this.button1);
+      this.Controls.Add(this.groupBox4);
+      this.Controls.Add(this.groupBox3);
+      this.Controls.Add(this.groupBox2);
+      this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+      this.MaximizeBox = false;
+      this.MinimizeBox = false;
+      this.Name = "MeasureUnits";
+      this.Load += new EventHandler(this.MeasureUnits_Load);
       this.groupBox2.ResumeLayout(false);
       this.groupBox2.PerformLayout();
       this.groupBox3.ResumeLayout(false);
@@ -403,7 +403,7 @@ namespace Calrilio.ESP.Calculator
       this.groupBox5.PerformLayout();
       this.groupBox6.ResumeLayout(false);
       this.groupBox6.PerformLayout();
-      base.ResumeLayout(false);
+      this.ResumeLayout(false);
     }
   }
 }
