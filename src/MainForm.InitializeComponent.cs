@@ -433,14 +433,14 @@ namespace Calrilio.ESP.Calculator
             resources.ApplyResources(this.pdfToolStripButton, "pdfToolStripButton");
             this.pdfToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.pdfToolStripButton.Name = "pdfToolStripButton";
-            this.pdfToolStripButton.Click += new System.EventHandler(this.ToolStripButton1Click);
+            this.pdfToolStripButton.Click += new System.EventHandler(this.PdfToolStripButtonClick);
             // 
             // zoomUndoToolStripButton
             // 
             resources.ApplyResources(this.zoomUndoToolStripButton, "zoomUndoToolStripButton");
             this.zoomUndoToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.zoomUndoToolStripButton.Name = "zoomUndoToolStripButton";
-            this.zoomUndoToolStripButton.Click += new System.EventHandler(this.ToolStripButton2Click);
+            this.zoomUndoToolStripButton.Click += new System.EventHandler(this.ZoomUndoToolStripButtonClick);
             // 
             // helpToolStripButton
             // 

@@ -346,7 +346,7 @@ namespace Calrilio.ESP.Calculator
             SavePdf();
         }
 
-        void ToolStripButton1Click(object sender, EventArgs e)
+        void PdfToolStripButtonClick(object sender, EventArgs e)
         {
             SavePdf();
         }
@@ -514,7 +514,7 @@ namespace Calrilio.ESP.Calculator
             zgc.IsEnableHZoom = true;
         }
 
-        void ToolStripButton2Click(object sender, EventArgs e)
+        void ZoomUndoToolStripButtonClick(object sender, EventArgs e)
         {
             ZoomReset();
         }
