@@ -472,7 +472,6 @@ namespace Calrilio.ESP.Calculator
                 if (Settings.Default.Locale == "en-US")
                 {
                     string sectionFeet = string.Empty;
-                    List<string> sectionFeets = new List<string>();
                     string[] parts = item.Key.Split('+');
 
                     for (int j = 0; j < parts.Length - 1; j++)
