@@ -184,6 +184,8 @@ namespace Calrilio.ESP.Calculator
 				lstMaxLimit.Add(new PointD(Localization.getCapacityValue(xRecommendedMax),Localization.getHeadValue(yRecommendedMax)));
 			}
 
+				// the loop has stepped past the last curve: the range closes 20 rpm beyond that curve
+				n -= (double)numericUpDownStep.Value * Properties.Settings.Default.RpmPerHz;
 				double x5Curve = (double.Parse(currentStage["QRecomendedMin"].ToString()) * (n + 20)) / double.Parse(currentStage["Frequency"].ToString());
 			
 				double x6Curve = (double.Parse(currentStage["QRecomendedMax"].ToString()) * (n + 20)) / double.Parse(currentStage["Frequency"].ToString());

@@ -31,6 +31,8 @@ namespace Calrilio.ESP.Calculator.Tests
                 // the 50 Hz curve is the stage's own: 100 stages of 5.67 m at no flow
                 Assert.Equal(567, pane.CurveList[0].Points[0].Y, 6);
                 Assert.Equal(567 * 1.4 * 1.4, pane.CurveList[4].Points[0].Y, 6);
+                // the recommended range closes 20 rpm past the 70 Hz curve, at 40 m3/day of 2910 rpm
+                Assert.Equal(40 * 4094 / 2910.0, pane.GraphObjList.OfType<PolyObj>().Single().Points[5].X, 3);
             });
         }
 
