@@ -2,6 +2,7 @@ namespace Calrilio.ESP.Calculator
 {
   using System;
   using System.IO;
+  using System.Windows.Forms;
   using System.Xml;
   using System.Xml.Serialization;
 
@@ -32,8 +33,9 @@ namespace Calrilio.ESP.Calculator
         w.Close();
         stream.Close();
       }
-      catch
+      catch (Exception ex)
       {
+        MessageBox.Show(ex.Message);
       }
       UnitsCache = null;
     }
@@ -53,7 +55,7 @@ namespace Calrilio.ESP.Calculator
       XmlSerializer deserializer = new XmlSerializer(typeof (Units));
       try
       {
-        FileStream stream = new FileStream(fileName, FileMode.Open);
+        using FileStream stream = new FileStream(fileName, FileMode.Open);
         units = (Units) deserializer.Deserialize(stream);
         stream.Close();
       }

@@ -2,6 +2,7 @@ namespace Calrilio.ESP.Calculator
 {
   using System;
   using System.IO;
+  using System.Windows.Forms;
   using System.Xml;
   using System.Xml.Serialization;
 
@@ -33,8 +34,9 @@ namespace Calrilio.ESP.Calculator
           serializer.Serialize(stream, settings);
         }
       }
-      catch
+      catch (Exception ex)
       {
+        MessageBox.Show(ex.Message);
       }
     }
 

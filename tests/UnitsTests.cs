@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Calrilio.ESP.Calculator.Properties;
 using Xunit;
@@ -52,6 +54,41 @@ namespace Calrilio.ESP.Calculator.Tests
                 // 840 m of head typed in feet: 200 stages of 4.2 m
                 form.Set("locPumpHead", 2755.9m);
                 Assert.Equal(200m, form.Value("numericUpDownStagesQty"));
+            });
+        }
+
+        [Fact]
+        public void UnitsAreSavedAfterACorruptFileAndAFailedSaveSaysWhy()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Open();
+                string file = (string)typeof(MeasureSettings).GetField("fileName", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                // a units file cut short: the default units stay, and the next choice is saved over it
+                File.WriteAllText(file, "<Units");
+                MeasureSettings.UnitsCache = null;
+                Assert.Equal(MeasureSettings.HeadUnit.m, MeasureSettings.Load().Head);
+                Ui.OnDialog<MeasureUnits>(d =>
+                {
+                    d.Get<RadioButton>("ft").Checked = true;
+                    d.Get<Button>("button1").PerformClick();
+                });
+                form.Press("настройкаЕдиницИзмеренияToolStripMenuItem");
+                Assert.Equal(MeasureSettings.HeadUnit.ft, MeasureSettings.Load().Head);
+
+                // a units file held open elsewhere: a message says why the choice is not saved
+                string message = null;
+                using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Ui.OnDialog<MeasureUnits>(d =>
+                    {
+                        d.Get<RadioButton>("psihead").Checked = true;
+                        d.Get<Button>("button1").PerformClick();
+                    });
+                    Ui.OnDialog("MessageBoxForm", box => message = box.MessageText());
+                    form.Press("настройкаЕдиницИзмеренияToolStripMenuItem");
+                }
+                Assert.Contains(file, message);
             });
         }
 
