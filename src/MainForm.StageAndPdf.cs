@@ -107,7 +107,7 @@ namespace Calrilio.ESP.Calculator
                 currentStage = new Hashtable();
                 currentStage.Add("ROWID", stage["ROWID"].ToString());
                 currentStage.Add("Stage", stage["Stage"].ToString());
-                currentStage.Add("StageEn", stage["Stage"].ToString()); 
+                currentStage.Add("StageEn", stage["StageEn"].ToString()); 
                 currentStage.Add("Serie", stage["Serie"].ToString());
                 currentStage.Add("QNominal", stage["QNominal"].ToString());
                 currentStage.Add("QAllowedMin", stage["QAllowedMin"].ToString());
