@@ -84,6 +84,8 @@ namespace Calrilio.ESP.Calculator
 
                 rdr.Read();
                 String stageBase = rdr[0].ToString();
+                rdr.Close();
+                cmd.Dispose();
 
                 queryString = "SELECT StageMaterial, StageMaterial_en  FROM DataSelection WHERE Stage = @stage GROUP BY StageMaterial";
 
@@ -99,6 +101,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     labelMaterial.Text = rdr["StageMaterial"].ToString();
                 }
+                rdr.Close();
+                cmd.Dispose();
 
                 if (Settings.Default.Locale == "en-US")
                 {
@@ -117,6 +121,8 @@ namespace Calrilio.ESP.Calculator
                 {
                     cbCorrosionResistance.Items.Add(rdr[0].ToString());
                 }
+                rdr.Close();
+                cmd.Dispose();
                 if (cbCorrosionResistance.Items.Count > 0) cbCorrosionResistance.SelectedIndex = 0;
 
                 if (!settingsWearResistance.Equals(String.Empty))
@@ -149,6 +155,7 @@ namespace Calrilio.ESP.Calculator
                     {
                         cbContentTSS.Items.Add(rdr[0]);
                     }
+                    rdr.Close();
                 }
                 if (cbContentTSS.Items.Count > 0) cbContentTSS.SelectedIndex = 0;
                 if (!settingsSolids.Equals(String.Empty))
@@ -182,6 +189,7 @@ namespace Calrilio.ESP.Calculator
                     {
                         cbThrustBearingLocation.Items.Add(rdr[0]);
                     }
+                    rdr.Close();
                 }
                 if (cbThrustBearingLocation.Items.Count > 0) cbThrustBearingLocation.SelectedIndex = 0;
 
@@ -224,6 +232,7 @@ namespace Calrilio.ESP.Calculator
                     {
                         cbTypeOfAssembly.Items.Add(rdr[0]);
                     }
+                    rdr.Close();
                 }
                 if (cbTypeOfAssembly.Items.Count > 0) cbTypeOfAssembly.SelectedIndex = 0;
                 try
@@ -361,11 +370,15 @@ namespace Calrilio.ESP.Calculator
                     "Произошла ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
+                myReader.Close();
+                myCommand.Dispose();
+                myConnection.Dispose();
                 return;
             }
 
             query1 = String.Empty;
             myReader.Close();
+            myCommand.Dispose();
             if (Settings.Default.Locale == "en-US")
             {
                 query1 = "SELECT NumberOfStagesInSection, SectionLength, Modification FROM DataSelection WHERE " + whereModification 
@@ -395,6 +408,8 @@ namespace Calrilio.ESP.Calculator
 
 
 
+            myReader.Close();
+            myCommand.Dispose();
             myConnection.Close();
             myConnection.Dispose();
 

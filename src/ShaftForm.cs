@@ -20,7 +20,7 @@ namespace Calrilio.ESP.Calculator
             using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Settings.Default.DataSource))
             {
                 conn.Open();
-                SQLiteCommand command = new SQLiteCommand("SELECT ShaftDiamMM, MPa, Wflat, WEvolvent FROM Shaft ORDER BY ShaftDiamMM, MPa", conn);
+                using SQLiteCommand command = new SQLiteCommand("SELECT ShaftDiamMM, MPa, Wflat, WEvolvent FROM Shaft ORDER BY ShaftDiamMM, MPa", conn);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
                     table.Load(reader);
