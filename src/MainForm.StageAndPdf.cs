@@ -265,7 +265,7 @@ namespace Calrilio.ESP.Calculator
 
             if (fd.ShowDialog() == DialogResult.OK)
             {
-                ZedGraphControl zgc = new ZedGraphControl();
+                using ZedGraphControl zgc = new ZedGraphControl();
                
                 if (tabControl1.SelectedIndex == 0)
                 {
@@ -299,7 +299,8 @@ namespace Calrilio.ESP.Calculator
                     y2.Scale.FontSpec.Size = 9;
                 }
                 
-                Bitmap bm = new Bitmap(zgc.GetImage());
+                using Image chartImage = zgc.GetImage();
+                using Bitmap bm = new Bitmap(chartImage);
                 bm.SetResolution(300, 300);
                 
                 PdfDocument myDocument = new PdfDocument();
@@ -310,7 +311,7 @@ namespace Calrilio.ESP.Calculator
                 
                 var gfx = XGraphics.FromPdfPage(myDocument.Pages[0]);
                 
-                MemoryStream png = new MemoryStream();
+                using MemoryStream png = new MemoryStream();
                 bm.Save(png, System.Drawing.Imaging.ImageFormat.Png);
                 XImage image = XImage.FromStream(png);
                 
